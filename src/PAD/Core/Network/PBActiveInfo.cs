@@ -1,0 +1,30 @@
+using pb = global::Google.ProtocolBuffers;
+
+namespace PAD.Core.Network {
+
+  /// <summary>
+  /// An activity entry inside a reply. No field of it is read in this slice, so it carries none.
+  /// </summary>
+  [global::System.Serializable]
+  public class PBActiveInfo : PacketDistributed {
+
+    public override int SerializedSize() {
+      return 0;
+    }
+
+    public override void WriteTo(pb::CodedOutputStream output) {
+      int size = SerializedSize();
+    }
+
+    public override PacketDistributed MergeFrom(pb::CodedInputStream input, PacketDistributed _base) {
+      PBActiveInfo _this = (PBActiveInfo) _base;
+      while (input.ReadTag() != 0) {
+      }
+      return _this;
+    }
+
+    public override bool IsInitialized() {
+      return true;
+    }
+  }
+}

@@ -1,0 +1,30 @@
+using pb = global::Google.ProtocolBuffers;
+
+namespace PAD.Core.Network {
+
+  /// <summary>
+  /// VIP sign-in state, embedded in SCLoginServerReply. No field of it is read in this slice, so it carries none.
+  /// </summary>
+  [global::System.Serializable]
+  public class SCVipSignReply : PacketDistributed {
+
+    public override int SerializedSize() {
+      return 0;
+    }
+
+    public override void WriteTo(pb::CodedOutputStream output) {
+      int size = SerializedSize();
+    }
+
+    public override PacketDistributed MergeFrom(pb::CodedInputStream input, PacketDistributed _base) {
+      SCVipSignReply _this = (SCVipSignReply) _base;
+      while (input.ReadTag() != 0) {
+      }
+      return _this;
+    }
+
+    public override bool IsInitialized() {
+      return true;
+    }
+  }
+}

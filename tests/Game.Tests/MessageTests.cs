@@ -1,0 +1,104 @@
+using System.IO;
+using Google.ProtocolBuffers;
+using PAD.Core.Network;
+using Xunit;
+
+public class MessageTests
+{
+    private static byte[] Write(PacketDistributed packet)
+    {
+        MemoryStream stream = new MemoryStream();
+        CodedOutputStream output = new CodedOutputStream(stream);
+        packet.WriteTo(output);
+        output.Flush();
+        return stream.ToArray();
+    }
+
+    private static T Read<T>(byte[] bytes) where T : PacketDistributed, new()
+    {
+        T packet = new T();
+        packet.MergeFrom(new CodedInputStream(bytes), packet);
+        return packet;
+    }
+
+    private static PBHero Hero(long id, int tableId)
+    {
+        PBHero hero = new PBHero();
+        hero.HeroId = id;
+        hero.TableHeroId = tableId;
+        hero.Level = 3;
+        hero.GotTime = "2026-12-14";
+        return hero;
+    }
+
+    [Fact]
+    public void LoginReplyWithNestedRepeatedAndBytesReadsBackEqual()
+    {
+        SCLoginServerReply reply = new SCLoginServerReply();
+        reply.Player = new PBPlayer();
+        reply.Player.Name = "Ann";
+        reply.Player.Money = 1200;
+        reply.AddHero(Hero(5000000001L, 1001));
+        reply.AddHero(Hero(5000000002L, 1002));
+        reply.MissionFlag = ByteString.CopyFrom(new byte[] { 1, 0, 255 });
+        reply.AddHeroDungeonId(17);
+        reply.AddHeroDungeonId(300);
+
+        byte[] bytes = Write(reply);
+        Assert.Equal(reply.SerializedSize(), bytes.Length);
+
+        SCLoginServerReply back = Read<SCLoginServerReply>(bytes);
+        Assert.Equal("Ann", back.Player.Name);
+        Assert.Equal(1200, back.Player.Money);
+        Assert.Equal(2, back.HeroCount);
+        Assert.Equal(5000000002L, back.HeroList[1].HeroId);
+        Assert.Equal(1002, back.HeroList[1].TableHeroId);
+        Assert.Equal(new byte[] { 1, 0, 255 }, back.MissionFlag.ToByteArray());
+        Assert.Equal(new[] { 17, 300 }, back.heroDungeonIdList);
+        Assert.Equal(Write(reply), Write(back));
+    }
+
+    [Fact]
+    public void FinishRequestFromCreatePacketKeepsSkillParams()
+    {
+        CSFinishInstanceRequest request = PacketDistributed.CreatePacket(MessageId.CSFinishInstanceRequest) as CSFinishInstanceRequest;
+        request.InstanceId = 10203;
+        request.Result = 1;
+        request.SampleHeroIndex = 2;
+        request.BaseAttack = 850;
+        request.AddSkillParam(4);
+        request.AddSkillParam(90);
+        request.AddActiveskillParam(7);
+        request.ActiveSkillCost = 12;
+
+        byte[] bytes = Write(request);
+        Assert.Equal(request.SerializedSize(), bytes.Length);
+        CSFinishInstanceRequest back = Read<CSFinishInstanceRequest>(bytes);
+        Assert.Equal(10203, back.InstanceId);
+        Assert.Equal(850, back.BaseAttack);
+        Assert.Equal(new[] { 4, 90 }, back.SkillParamList);
+        Assert.Equal(new[] { 7 }, back.ActiveskillParamList);
+        Assert.Equal(12, back.ActiveSkillCost);
+        Assert.True(back.IsInitialized());
+        Assert.IsType<CSFinishHeroInstanceRequest>(PacketDistributed.CreatePacket(MessageId.CSFinishHeroInstanceRequest));
+    }
+
+    [Fact]
+    public void NegativeAnd64BitValuesKeepTheirSize()
+    {
+        SCHeroEvoReply reply = new SCHeroEvoReply();
+        reply.AddRemoveHeroId(long.MaxValue);
+        reply.AddRemoveHeroId(-3L);
+        CSFinishInstanceRequest request = new CSFinishInstanceRequest();
+        request.InstanceId = 1;
+        request.Result = 0;
+        request.SampleSkillHeroIndex = -1;
+
+        byte[] requestBytes = Write(request);
+        Assert.Equal(request.SerializedSize(), requestBytes.Length);
+        Assert.Equal(-1, Read<CSFinishInstanceRequest>(requestBytes).SampleSkillHeroIndex);
+        byte[] replyBytes = Write(reply);
+        Assert.Equal(reply.SerializedSize(), replyBytes.Length);
+        Assert.Equal(new[] { long.MaxValue, -3L }, Read<SCHeroEvoReply>(replyBytes).RemoveHeroIdList);
+    }
+}
