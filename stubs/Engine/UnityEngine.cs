@@ -122,7 +122,17 @@ namespace UnityEngine
 
     public class Object
     {
-        public string name;
+        private string m_Name;
+
+        /// <summary>
+        /// A component's name is its GameObject's.
+        /// </summary>
+        public virtual string name
+        {
+            get { return m_Name; }
+            set { m_Name = value; }
+        }
+
         internal bool m_Destroyed;
 
         public override string ToString()
@@ -303,6 +313,27 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// Finds an active object by its path from a root object, "Root/child/grandchild".
+        /// </summary>
+        public static GameObject Find(string path)
+        {
+            string[] steps = path.Split(new[] { '/' }, 2);
+            foreach (GameObject root in Engine.s_Roots)
+            {
+                if (root.name != steps[0] || !root.activeInHierarchy)
+                {
+                    continue;
+                }
+                Transform found = steps.Length == 1 ? root.transform : root.transform.FindChild(steps[1]);
+                if (found != null && found.gameObject.activeInHierarchy)
+                {
+                    return found.gameObject;
+                }
+            }
+            return null;
+        }
+
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             List<GameObject> found = new List<GameObject>();
@@ -323,6 +354,12 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return m_GameObject; } }
         public Transform transform { get { return m_GameObject.transform; } }
+
+        public override string name
+        {
+            get { return m_GameObject.name; }
+            set { m_GameObject.name = value; }
+        }
 
         public T GetComponent<T>() where T : class
         {

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// The game's log: strings and other values alike.
+/// </summary>
+public static class Debuger
+{
+    public static void Log(object message)
+    {
+        Debug.Log(message);
+    }
+
+    public static void LogError(object message)
+    {
+        Debug.LogError(message);
+    }
+}

@@ -1,0 +1,11 @@
+namespace PAD.Core.Event
+{
+    public enum EventDefine
+    {
+        HasCacuBattleResult,
+        RewardReply,
+        DoActiveReply,
+        RefreshLoginNews,
+        RefreshStoreNews,
+    }
+}

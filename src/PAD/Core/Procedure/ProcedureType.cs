@@ -1,0 +1,8 @@
+namespace PAD.Core.Procedure
+{
+    public enum ProcedureType
+    {
+        Startup,
+        Battle,
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace PAD.Core.Time
+{
+    public class TimeManager
+    {
+        /// <summary>
+        /// The time the game counts days by.
+        /// </summary>
+        public DateTime ServerTime
+        {
+            get { return DateTime.Now; }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+public enum RewardType
+{
+    RewardMoney,
+    RewardPoint,
+    RewardStone,
+    RewardHero,
+}
