@@ -87,6 +87,11 @@ public class BattleCalculator
         return m_CurrentHp;
     }
 
+    public void SetCurrentHp(int hp)
+    {
+        m_CurrentHp = hp;
+    }
+
     public bool GetGameWin()
     {
         return m_GameWin;
