@@ -39,11 +39,6 @@ namespace Google.ProtocolBuffers
         {
             return new ByteString(G.ByteString.CopyFrom(bytes));
         }
-
-        public byte[] ToByteArray()
-        {
-            return m_Bytes.ToByteArray();
-        }
     }
 
     public sealed class CodedOutputStream

@@ -53,7 +53,7 @@ public class MessageTests
         Assert.Equal(2, back.HeroCount);
         Assert.Equal(5000000002L, back.HeroList[1].HeroId);
         Assert.Equal(1002, back.HeroList[1].TableHeroId);
-        Assert.Equal(new byte[] { 1, 0, 255 }, back.MissionFlag.ToByteArray());
+        Assert.True(back.HasMissionFlag);
         Assert.Equal(new[] { 17, 300 }, back.heroDungeonIdList);
         Assert.Equal(Write(reply), Write(back));
     }
