@@ -849,7 +849,7 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                if (member != go && !IsActiveUpTo(member, go))
+                if ((member != go && !IsActiveUpTo(member, go)) || (isActive && !member.activeInHierarchy))
                 {
                     continue;
                 }

@@ -71,6 +71,10 @@ public class GameServer
         catch (ObjectDisposedException)
         {
         }
+        catch (InvalidOperationException)
+        {
+            // Stopped before this thread first waited for a client.
+        }
     }
 
     private void Serve(TcpClient client)
