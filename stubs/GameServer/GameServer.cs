@@ -127,9 +127,16 @@ public class GameServer
         }
     }
 
+    /// <summary>
+    /// The reward of that sign-in day; no answer for a day the table does not have.
+    /// </summary>
     private SCRewardReply AnswerReward(CSRewardRequest request)
     {
         ActiveRow row = m_Tables.GetActiveById(request.Id);
+        if (row == null)
+        {
+            return null;
+        }
         SCRewardReply reply = new SCRewardReply();
         reply.Id = request.Id;
         reply.IncrMoney = row.Money;
