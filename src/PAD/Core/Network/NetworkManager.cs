@@ -105,6 +105,10 @@ namespace PAD.Core.Network
             catch (ObjectDisposedException)
             {
             }
+            catch (ArgumentException)
+            {
+                // Close disposed the stream between two packets.
+            }
         }
 
         public static void WritePacket(Stream stream, PacketDistributed packet)
