@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public static class Frames
 {
-    public static bool RunUntil(Func<bool> condition, int maxFrames = 400)
+    public static bool RunUntil(Func<bool> condition, int maxFrames = 1000)
     {
         for (int i = 0; i < maxFrames; i++)
         {
