@@ -99,18 +99,10 @@ public class UISpriteAnimation : MonoBehaviour
 }
 
 /// <summary>
-/// Lays its children out in a column (or a row) of cells on the update after repositionNow is set.
+/// Lays its children out in a column of cells on the update after repositionNow is set.
 /// </summary>
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement
-    {
-        Horizontal,
-        Vertical,
-    }
-
-    public Arrangement arrangement = Arrangement.Vertical;
-    public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool repositionNow;
 
@@ -130,7 +122,7 @@ public class UIGrid : MonoBehaviour
                 continue;
             }
             float z = child.localPosition.z;
-            child.localPosition = arrangement == Arrangement.Horizontal ? new Vector3(cellWidth * index, 0, z) : new Vector3(0, -cellHeight * index, z);
+            child.localPosition = new Vector3(0, -cellHeight * index, z);
             index++;
         }
     }

@@ -35,11 +35,6 @@ namespace UnityEngine
             t = t < 0 ? 0 : (t > 1 ? 1 : t);
             return a + (b - a) * t;
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
-        }
     }
 
     public struct Color
@@ -59,11 +54,6 @@ namespace UnityEngine
 
         public static Color white { get { return new Color(1, 1, 1, 1); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1); } }
-
-        public override string ToString()
-        {
-            return string.Format("RGBA({0:F2}, {1:F2}, {2:F2}, {3:F2})", r, g, b, a);
-        }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
@@ -135,11 +125,6 @@ namespace UnityEngine
 
         internal bool m_Destroyed;
 
-        public override string ToString()
-        {
-            return name + " (" + GetType().Name + ")";
-        }
-
         /// <summary>
         /// Copies a GameObject, or the GameObject of a component, with its children and
         /// components. References inside the copied tree point into the copy. Other objects
@@ -200,10 +185,6 @@ namespace UnityEngine
         internal bool m_IsAsset;
         public string tag = "Untagged";
         public int layer;
-
-        public GameObject() : this("New Game Object")
-        {
-        }
 
         public GameObject(string name)
         {
@@ -292,11 +273,6 @@ namespace UnityEngine
             SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
         }
 
-        public void SendMessage(string methodName, object value)
-        {
-            SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-        }
-
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
@@ -364,11 +340,6 @@ namespace UnityEngine
         public T GetComponent<T>() where T : class
         {
             return m_GameObject.GetComponent<T>();
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
-            m_GameObject.SendMessage(methodName, value);
         }
     }
 
@@ -550,8 +521,6 @@ namespace UnityEngine
         [NonSerialized]
         public string playingClip;
 
-        public bool isPlaying { get { return playingClip != null; } }
-
         public bool Play(string animation)
         {
             playingClip = animation;
@@ -601,15 +570,7 @@ namespace UnityEngine
             switch (Path.GetExtension(file))
             {
                 case ".prefab":
-                    Engine.s_LoadingAsset = true;
-                    try
-                    {
-                        return new GameObject(name);
-                    }
-                    finally
-                    {
-                        Engine.s_LoadingAsset = false;
-                    }
+                    return Engine.CreatePrefab(name);
                 case ".png":
                     return new Texture { name = name };
                 case ".wav":

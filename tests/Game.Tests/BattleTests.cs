@@ -8,11 +8,15 @@ using Xunit;
 /// </summary>
 public class BattleBuff_77 : BattleBuffBase
 {
+    public static BattleBuff_77 Last;
     public int Rounds;
+    public int InitHeroIndex;
 
     public override void Init()
     {
+        Last = this;
         Rounds = Params[0];
+        InitHeroIndex = HeroIndex;
     }
 
     public override bool IsFinish()
@@ -62,7 +66,8 @@ public class BattleTests
     {
         BattleCalculator calculator = StartBattle(2001).GetBattleCore().GetCalculator();
         BattleBuff buff = new BattleBuff(calculator, 1, 77, new[] { 1, 9 });
-        Assert.Equal(new[] { 1, 9, -1, -1, -1, -1, -1, -1, -1, -1 }, GetBuffParams(buff));
+        Assert.Equal(new[] { 1, 9, -1, -1, -1, -1, -1, -1, -1, -1 }, BattleBuff_77.Last.Params);
+        Assert.Equal(1, BattleBuff_77.Last.InitHeroIndex);
         Assert.Contains(buff, calculator.GetBuffList());
         Assert.Equal(20, buff.PerformFixHeroRecover(10, calculator.m_HeroTeam));
 
@@ -77,12 +82,6 @@ public class BattleTests
         Assert.Equal(10, unknown.PerformFixHeroRecover(10, calculator.m_HeroTeam));
         unknown.TryClean();
         Assert.Empty(calculator.GetBuffList());
-    }
-
-    private static int[] GetBuffParams(BattleBuff buff)
-    {
-        BattleBuffBase inner = (BattleBuffBase)typeof(BattleBuff).GetField("m_Buff", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(buff);
-        return inner.Params;
     }
 
     [Fact]
