@@ -33,7 +33,6 @@ public class BattleCalculator
     public event PlayerHpChangedEventHandler PlayerHpChanged;
 
     private SCBeginInstanceReply m_Battle;
-    private int m_Wave;
     private List<BattleMonster> m_Monsters = new List<BattleMonster>();
     private List<BattleBuff> m_BuffList = new List<BattleBuff>();
     private int m_CurrentHp;
@@ -53,7 +52,6 @@ public class BattleCalculator
 
     private void LoadWave(int wave)
     {
-        m_Wave = wave;
         m_Monsters.Clear();
         IList<PBMonster> monsters = m_Battle.MonsterGroupList[wave].MonsterList;
         for (int i = 0; i < monsters.Count; i++)

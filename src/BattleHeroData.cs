@@ -6,7 +6,6 @@ using PAD.Core.Network;
 /// </summary>
 public class BattleHeroData
 {
-    public int TableId;
     public int BaseAttack;
     public int Level;
     public int AddAttack;
@@ -18,7 +17,6 @@ public class BattleHeroData
     public BattleHeroData(PBHero hero)
     {
         PetAttrRow row = Game.DataTable.GetPetAttrById(hero.TableHeroId);
-        TableId = hero.TableHeroId;
         BaseAttack = row.Attack;
         Level = hero.Level;
         AddAttack = hero.AtkAddValue;

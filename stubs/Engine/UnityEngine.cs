@@ -61,11 +61,6 @@ namespace UnityEngine
     {
     }
 
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute
-    {
-    }
-
     public enum SendMessageOptions
     {
         RequireReceiver,
@@ -959,7 +954,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Unity copies the serialized fields: public ones and [SerializeField] ones.
+        /// Unity copies the serialized fields: the public ones.
         /// </summary>
         private static void CopyFields(Component original, Component copy, Dictionary<Object, Object> map)
         {
@@ -967,7 +962,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (field.IsDefined(typeof(NonSerializedAttribute), false) || (!field.IsPublic && !field.IsDefined(typeof(SerializeField), false)))
+                    if (field.IsDefined(typeof(NonSerializedAttribute), false) || !field.IsPublic)
                     {
                         continue;
                     }

@@ -1,3 +1,6 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using PAD.Core.Data;
 using PAD.Core.Procedure;
 using UnityEngine;
@@ -48,10 +51,51 @@ public class DialogTests
         Game.DataPool.levelState = state;
         Game.DataPool.fightHeroId = 55;
         Game.DataPool.shilianId = 77;
+        BattleCalculator calculator = Battle.thisScript.GetBattleCore().GetCalculator();
+        calculator.LskillLogic1 = 2;
+        calculator.LskillLogic1Params.Add(30);
+        calculator.LskillLogic1Params.Add(40);
+        calculator.LskillCostLogic1 = 5;
         Assert.True(Tap("MessageBox/Btn_OK"));
 
         Assert.True(Frames.RunUntil(() => server.GetReceived().Length == 1));
         Assert.StartsWith(expected, server.GetReceived()[0]);
+        Assert.Contains(" ActiveSkillHeroIndex=2 ActiveskillParamList=[30,40] ActiveSkillCost=5", server.GetReceived()[0]);
+        server.Stop();
+    }
+
+    [Fact]
+    public void OkConnectsAnewAfterTheConnectionWasRefusedOrDropped()
+    {
+        Scenes.BootGame();
+        MessageBox dialog = Scenes.BuildDialogScene();
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        Game.Network.Port = port;
+        Assert.Throws<SocketException>(() => Tap("MessageBox/Btn_OK"));
+        Assert.True(dialog.gameObject.activeSelf);
+        GameServer server = new GameServer();
+        server.Start(port);
+        Assert.True(Tap("MessageBox/Btn_OK"));
+        Assert.True(Frames.RunUntil(() => server.GetReceived().Length == 1));
+
+        Scenes.BootGame();
+        dialog = Scenes.BuildDialogScene();
+        listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        Game.Network.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        Assert.True(Tap("MessageBox/Btn_OK"));
+        listener.AcceptTcpClient().Close();
+        listener.Stop();
+        // Time for the reader to meet the dropped connection.
+        Thread.Sleep(200);
+        Game.Network.Port = port;
+        Show(dialog, MessageBoxType.MsgBoxResendBattleRessult);
+        Assert.True(Tap("MessageBox/Btn_OK"));
+        Assert.True(Frames.RunUntil(() => server.GetReceived().Length == 2));
+        Assert.StartsWith("CSFinishInstanceRequest InstanceId=10203 ", server.GetReceived()[1]);
         server.Stop();
     }
 

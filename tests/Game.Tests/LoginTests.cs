@@ -59,6 +59,13 @@ public class LoginTests
         Assert.Equal("2000 gold\n5 gems", Text(mission.m_RewardPopup.transform, "Label"));
         Assert.True(mission.m_RewardPopup.activeSelf);
         Assert.Equal("300 friend points", Text(mission.transform, "Page/NextAwardTips/Awards/Award1/Label"));
+
+        Scenes.SignedInDays(6);
+        Reenter(mission);
+        Assert.True(UICamera.Tap(Row(900007).FindChild("Btn_Go").gameObject));
+        Assert.True(Frames.RunUntil(() => Game.DataPool.HeroList.Count == 1));
+        Assert.Equal(1004, Game.DataPool.HeroList[0].Data.TableHeroId);
+        Assert.EndsWith("\nDawn Paladin", Text(mission.m_RewardPopup.transform, "Label"));
         server.Stop();
     }
 
@@ -101,6 +108,7 @@ public class LoginTests
         Scenes.RunFrames(3);
 
         Assert.True(IsLive(900010));
+        Assert.Equal("Claim", Text(Row(900010), "Btn_Go/Label"));
         Assert.False(IsLive(900009));
         Assert.Equal("Claimed", Text(Row(900009), "Btn_Go/Label"));
         Assert.Equal("Claim", Text(Row(900011), "Btn_Go/Label"));

@@ -6,7 +6,6 @@ namespace PAD.Core.Animation
     /// </summary>
     public abstract class AnimationBase
     {
-        public string Name;
         private bool m_Playing;
         private bool m_Finished;
 

@@ -15,7 +15,6 @@ namespace PAD.Core.Animation
         {
             Type animationType = typeof(AnimationManager).Assembly.GetType("Animation_" + type);
             AnimationBase animation = (AnimationBase)Activator.CreateInstance(animationType);
-            animation.Name = name;
             List<AnimationBase> animations;
             if (!m_Groups.TryGetValue(group, out animations))
             {

@@ -23,7 +23,6 @@ namespace PAD.Core.Network
         private readonly Dictionary<MessageId, PacketHandler> m_Handlers = new Dictionary<MessageId, PacketHandler>();
         private readonly ConcurrentQueue<PacketDistributed> m_Received = new ConcurrentQueue<PacketDistributed>();
         private TcpClient m_Client;
-        private NetworkStream m_Stream;
 
         public string Host { get; private set; }
         public int Port { get; set; }
@@ -48,29 +47,47 @@ namespace PAD.Core.Network
         }
 
         /// <summary>
-        /// Connects on the first send.
+        /// Connects on the first send, and again after the connection was lost.
         /// </summary>
         public void Send(PacketDistributed packet)
         {
-            if (m_Client == null)
+            TcpClient client = m_Client;
+            if (client == null)
             {
-                m_Client = new TcpClient();
-                m_Client.Connect(Host, Port);
-                m_Stream = m_Client.GetStream();
+                client = new TcpClient();
+                client.Connect(Host, Port);
+                m_Client = client;
                 Thread reader = new Thread(ReadLoop);
                 reader.IsBackground = true;
-                reader.Start(m_Stream);
+                reader.Start(client);
             }
-            WritePacket(m_Stream, packet);
+            try
+            {
+                WritePacket(client.GetStream(), packet);
+            }
+            catch (IOException)
+            {
+                Forget(client);
+                throw;
+            }
         }
 
         public void Close()
         {
-            if (m_Client != null)
+            TcpClient client = m_Client;
+            if (client != null)
             {
-                m_Client.Close();
-                m_Client = null;
+                Forget(client);
             }
+        }
+
+        /// <summary>
+        /// Closes a connection and, if it is still the current one, lets the next send connect anew.
+        /// </summary>
+        private void Forget(TcpClient client)
+        {
+            Interlocked.CompareExchange(ref m_Client, null, client);
+            client.Close();
         }
 
         public void Update()
@@ -86,12 +103,12 @@ namespace PAD.Core.Network
             }
         }
 
-        private void ReadLoop(object stream)
+        private void ReadLoop(object client)
         {
             try
             {
                 PacketDistributed packet;
-                while (ReadPacket((Stream)stream, out packet))
+                while (ReadPacket(((TcpClient)client).GetStream(), out packet))
                 {
                     if (packet != null)
                     {
@@ -108,6 +125,10 @@ namespace PAD.Core.Network
             catch (ArgumentException)
             {
                 // Close disposed the stream between two packets.
+            }
+            finally
+            {
+                Forget((TcpClient)client);
             }
         }
 
