@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using PAD.Core.Data;
 using PAD.Core.Network;
