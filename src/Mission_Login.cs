@@ -19,9 +19,9 @@ public class Mission_Login : MissionBase
 	/// </summary>
 	private int activeCount;
     /// <summary>
-    /// Day of month (1–31) of the last claim.
+    /// Date of the last claim.
     /// </summary>
-    private int lastDay;
+    private DateTime lastDay;
     public Mission mission;
     public Transform m_NextAwardTips;
 
@@ -110,10 +110,9 @@ public class Mission_Login : MissionBase
                     tempActive.Id = Game.DataPool.ActiveList[i].Id + 1;
                     tempActive.State = 1;
                     m_CurActive.Add(tempActive);
-                    // Only the day of month is kept, so the check against server time compares
-                    // days 1–31, not month or year. DateTime.Parse follows the current culture and
-                    // throws on text it cannot read.
-                    lastDay = DateTime.Parse(Game.DataPool.ActiveList[i].LastTime).Day;
+                    // Only the date is kept, so the check against server time compares whole days.
+                    // DateTime.Parse follows the current culture and throws on text it cannot read.
+                    lastDay = DateTime.Parse(Game.DataPool.ActiveList[i].LastTime).Date;
                 }
             }
         }
@@ -172,13 +171,12 @@ public class Mission_Login : MissionBase
             for(int j = 0; j < tempActive.Length; j++)
             {
                 // Today's row index is the pending Id minus 900001, so 900004 gives j = 3. The row
-                // becomes claimable only if the last claim fell on a different day of month. Until
-                // a claim sets lastDay, its default of 0 never matches a real day, so day one
-                // stays open.
+                // becomes claimable only if the last claim fell on a different date. Until a claim
+                // sets lastDay, its default date never matches today, so day one stays open.
                 if (m_CurActive[m_CurActive.Count - 1].Id - 900000 - 1 == j)
                 {
                     Debuger.Log(Game.Time.ServerTime.Day);
-                    if (lastDay != Game.Time.ServerTime.Day)
+                    if (lastDay != Game.Time.ServerTime.Date)
                     {
                         tempActive[j].State = 1;
                     }
@@ -325,7 +323,7 @@ public class Mission_Login : MissionBase
                 if (m_CurActive[m_CurActive.Count - 1].Id - 900007 - 1 == j)
                 {
                     Debuger.Log(Game.Time.ServerTime.Day);
-                    if (lastDay != Game.Time.ServerTime.Day)
+                    if (lastDay != Game.Time.ServerTime.Date)
                     {
                         tempActive[j].State = 1;
                     }
@@ -676,10 +674,10 @@ public class Mission_Login : MissionBase
         // the next claimable day from the last claimed type 9 entry. After the refresh,
         // m_CurActive holds the new next day.
         Game.DataPool.ActiveList.Add(m_CurActive[m_CurActive.Count - 1]);
-        // Any older pool entry with the same Id is also marked claimed.
+        // Any older pool entry with the claimed reward's Id is also marked claimed.
         for (int i = 0; i < Game.DataPool.ActiveList.Count; i++)
         {
-            if (Game.DataPool.ActiveList[i].Id == m_CurActive[m_CurActive.Count - 1].Id)
+            if (Game.DataPool.ActiveList[i].Id == tRewardId)
             {
                 Game.DataPool.ActiveList[i].State = 2;
             }

@@ -54,12 +54,13 @@ public class NguiAnimObj
         m_uiAnim.transform.localPosition = pos;
     }
     /// <summary>
-    /// Play sets the rate back to 20, overriding a value set here.
+    /// Play plays at the rate set here, 20 until one is set.
     /// </summary>
     public bool setFrameRate(int nFrameRate)
     {
         if (nFrameRate > 0)
         {
+            m_nFrameRate = nFrameRate;
             m_uiAnim.GetComponent<UISpriteAnimation>().framesPerSecond = nFrameRate;
             return true;
         }

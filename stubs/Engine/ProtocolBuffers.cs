@@ -78,7 +78,7 @@ namespace Google.ProtocolBuffers
         /// <summary>
         /// Without the tag: the length prefix and the UTF-8 bytes.
         /// </summary>
-        public static int ComputeStringSize(string value)
+        public static int ComputeStringSizeNoTag(string value)
         {
             return G.CodedOutputStream.ComputeStringSize(value);
         }
@@ -169,6 +169,14 @@ namespace Google.ProtocolBuffers
         public string ReadString()
         {
             return m_Input.ReadString();
+        }
+
+        /// <summary>
+        /// Reads past the value of the field whose tag ReadTag gave last.
+        /// </summary>
+        public void SkipField()
+        {
+            m_Input.SkipLastField();
         }
 
         public ByteString ReadBytes()

@@ -113,6 +113,13 @@ public class LoginTests
         Assert.Equal("Claimed", Text(Row(900009), "Btn_Go/Label"));
         Assert.Equal("Claim", Text(Row(900011), "Btn_Go/Label"));
         Assert.Equal(900010, PlayerPrefs.GetInt("LoginReward"));
+
+        GameServer server = NetworkTests.StartServer();
+        Assert.True(UICamera.Tap(Row(900010).FindChild("Btn_Go").gameObject));
+        Assert.True(Frames.RunUntil(() => Game.DataPool.Player.Money != 1000 && Row(900010) != null));
+        Assert.False(IsLive(900010));
+        Assert.Equal(2, open.State);
+        server.Stop();
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Google.ProtocolBuffers;
 using PAD.Core.Network;
@@ -100,5 +101,53 @@ public class MessageTests
         byte[] replyBytes = Write(reply);
         Assert.Equal(reply.SerializedSize(), replyBytes.Length);
         Assert.Equal(new[] { long.MaxValue, -3L }, Read<SCHeroEvoReply>(replyBytes).RemoveHeroIdList);
+    }
+
+    /// <summary>
+    /// make(1), then field 99, which no message defines, holding make(2): fields that T does read.
+    /// </summary>
+    private static void AssertSkipsUnknownField<T>(Func<int, T> make) where T : PacketDistributed, new()
+    {
+        MemoryStream stream = new MemoryStream();
+        CodedOutputStream output = new CodedOutputStream(stream);
+        make(1).WriteTo(output);
+        output.WriteBytes(99, ByteString.CopyFrom(Write(make(2))));
+        output.Flush();
+        Assert.Equal(Write(make(1)), Write(Read<T>(stream.ToArray())));
+    }
+
+    private static PBRandomFriend RandomFriend(int id)
+    {
+        PBRandomFriend friend = new PBRandomFriend();
+        friend.FriendId = id;
+        return friend;
+    }
+
+    [Fact]
+    public void FieldsTheMessageDoesNotDefineAreSkipped()
+    {
+        AssertSkipsUnknownField(n => Hero(n, 1000 + n));
+        AssertSkipsUnknownField(n => { PBFriend m = new PBFriend(); m.FriendId = n; return m; });
+        AssertSkipsUnknownField(n => { PBPlayer m = new PBPlayer(); m.Level = n; return m; });
+        AssertSkipsUnknownField(n => { PBNotice m = new PBNotice(); m.Id = n; return m; });
+        AssertSkipsUnknownField(RandomFriend);
+        AssertSkipsUnknownField(n => { SCRandomFriendReply m = new SCRandomFriendReply(); m.AddRandomFriend(RandomFriend(n)); return m; });
+        AssertSkipsUnknownField(n => { PBMonsterGroup m = new PBMonsterGroup(); for (int i = 1; i < n; i++) m.AddMonster(new PBMonster()); return m; });
+        AssertSkipsUnknownField(n => { SCActiveReply m = new SCActiveReply(); m.ActiveId = n; return m; });
+        AssertSkipsUnknownField(n => { SCBeginHeroInstanceReply m = new SCBeginHeroInstanceReply(); m.Exp = n; return m; });
+        AssertSkipsUnknownField(n => { SCLoginServerReply m = new SCLoginServerReply(); m.ResultJson = "r" + n; return m; });
+    }
+
+    [Fact]
+    public void SizeFollowsAFieldSetAfterItWasTaken()
+    {
+        PBHero hero = Hero(1, 1001);
+        hero.SerializedSize();
+        hero.StarLevel = 5;
+        Assert.Equal(hero.SerializedSize(), Write(hero).Length);
+        PBPlayer player = new PBPlayer();
+        player.SerializedSize();
+        player.Name = "Ann";
+        Assert.Equal(player.SerializedSize(), Write(player).Length);
     }
 }

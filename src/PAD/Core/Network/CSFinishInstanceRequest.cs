@@ -332,6 +332,10 @@ namespace PAD.Core.Network {
           case 0: {
             return _this;
           }
+          default: {
+            input.SkipField();
+            break;
+          }
           case 8: {
             _this.InstanceId = input.ReadInt32();
             break;

@@ -531,6 +531,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return cusBase;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 			        case 8: {
 			          // Assigning through the property raises the has-flag. Fields absent from the
 			          // input keep whatever _base already held, and a field repeated in the input

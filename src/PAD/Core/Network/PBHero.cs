@@ -30,6 +30,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetHeroId(long value) {
         hasHeroId = true;
+        memoizedSerializedSize = -1;
         HeroId_ = value;
       }
     #endregion
@@ -49,6 +50,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetTableHeroId(int value) {
         hasTableHeroId = true;
+        memoizedSerializedSize = -1;
         TableHeroId_ = value;
       }
     #endregion
@@ -68,6 +70,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetLevel(int value) {
         hasLevel = true;
+        memoizedSerializedSize = -1;
         Level_ = value;
       }
     #endregion
@@ -87,6 +90,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetExp(int value) {
         hasExp = true;
+        memoizedSerializedSize = -1;
         Exp_ = value;
       }
     #endregion
@@ -106,6 +110,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetHpAddValue(int value) {
         hasHpAddValue = true;
+        memoizedSerializedSize = -1;
         HpAddValue_ = value;
       }
     #endregion
@@ -125,6 +130,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetAtkAddValue(int value) {
         hasAtkAddValue = true;
+        memoizedSerializedSize = -1;
         AtkAddValue_ = value;
       }
     #endregion
@@ -144,6 +150,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetRcuAddValue(int value) {
         hasRcuAddValue = true;
+        memoizedSerializedSize = -1;
         RcuAddValue_ = value;
       }
     #endregion
@@ -163,6 +170,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetSkillId(int value) {
         hasSkillId = true;
+        memoizedSerializedSize = -1;
         SkillId_ = value;
       }
     #endregion
@@ -182,6 +190,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetCollect(int value) {
         hasCollect = true;
+        memoizedSerializedSize = -1;
         Collect_ = value;
       }
     #endregion
@@ -205,6 +214,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetGotTime(string value) {
         hasGotTime = true;
+        memoizedSerializedSize = -1;
         GotTime_ = value;
       }
     #endregion
@@ -224,6 +234,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetStarLevel(int value) {
         hasStarLevel = true;
+        memoizedSerializedSize = -1;
         StarLevel_ = value;
       }
     #endregion
@@ -243,6 +254,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetSoulStoneExp(int value) {
         hasSoulStoneExp = true;
+        memoizedSerializedSize = -1;
         SoulStoneExp_ = value;
       }
     #endregion
@@ -266,6 +278,7 @@ namespace PAD.Core.Network
 		/// </summary>
 		public void SetHpGrowthRate(int value) {
 		  hasHpGrowthRate = true;
+		  memoizedSerializedSize = -1;
 		  hpGrowthRate_ = value;
 		}
 		#endregion
@@ -285,6 +298,7 @@ namespace PAD.Core.Network
 		/// </summary>
 		public void SetAtGrowthRate(int value) {
 		  hasAtGrowthRate = true;
+		  memoizedSerializedSize = -1;
 		  atGrowthRate_ = value;
 		}
 		#endregion
@@ -304,6 +318,7 @@ namespace PAD.Core.Network
 		/// </summary>
 		public void SetRcuGrowthRate(int value) {
 		  hasRcuGrowthRate = true;
+		  memoizedSerializedSize = -1;
 		  rcuGrowthRate_ = value;
 		}
 		#endregion
@@ -317,7 +332,7 @@ namespace PAD.Core.Network
 
 	/// <summary>
 	/// -1 means the size has not been computed yet. The first call caches the sum, and later calls
-	/// return it as is. The Set methods do not reset it.
+	/// return it as is until a Set method resets it.
 	/// </summary>
 	public override int SerializedSize() {
       int size = memoizedSerializedSize;
@@ -444,6 +459,10 @@ namespace PAD.Core.Network
 					// A tag of 0 marks the end of the input and is the only exit from the loop.
 					case 0: {
 						return cusBase;
+					}
+					default: {
+						input.SkipField();
+						break;
 					}
 			        case 8: {
 			          // Setting through the property raises the has-flag. Fields missing from the

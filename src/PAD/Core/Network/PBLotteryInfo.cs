@@ -189,6 +189,7 @@ namespace PAD.Core.Network
             return _this;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {

@@ -238,6 +238,7 @@ namespace PAD.Core.Network
             return _this;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {

@@ -393,6 +393,7 @@ namespace PAD.Core.Network
             return _this;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {

@@ -89,6 +89,7 @@ namespace PAD.Core.Network
             return _this;
           }
           default: {
+            input.SkipField();
             break;
           }
           // Tag 10 is field 1 with wire type 2. Each entry becomes a new PBMonster appended in

@@ -26,7 +26,7 @@ namespace PAD.Core.Network
     bool hasTime;
     private int time_;
     /// <summary>
-    /// Cached after the first SerializedSize call. The setters never reset it.
+    /// Cached after the first SerializedSize call. The setters reset it.
     /// </summary>
     private int memoizedSerializedSize = -1;
     #endregion
@@ -48,6 +48,7 @@ namespace PAD.Core.Network
     }
     public void SetId(int value) {
       hasId = true;
+      memoizedSerializedSize = -1;
       id_ = value;
     }
 
@@ -64,6 +65,7 @@ namespace PAD.Core.Network
     }
     public void SetContent(string value) {
       hasContent = true;
+      memoizedSerializedSize = -1;
       content_ = value;
     }
 
@@ -80,6 +82,7 @@ namespace PAD.Core.Network
     }
     public void SetTime(int value) {
       hasTime = true;
+      memoizedSerializedSize = -1;
       time_ = value;
     }
 
@@ -134,6 +137,7 @@ namespace PAD.Core.Network
             return _this;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {

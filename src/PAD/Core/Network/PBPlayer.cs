@@ -34,6 +34,7 @@ namespace PAD.Core.Network {
     /// </summary>
     public void SetAccountId(long value) {
       hasAccountId = true;
+      memoizedSerializedSize = -1;
       AccountId_ = value;
     }
 
@@ -49,6 +50,7 @@ namespace PAD.Core.Network {
     }
     public void SetPlayerId(long value) {
       hasPlayerId = true;
+      memoizedSerializedSize = -1;
       PlayerId_ = value;
     }
 
@@ -64,6 +66,7 @@ namespace PAD.Core.Network {
     }
     public void SetIsNewBie(int value) {
       hasIsNewBie = true;
+      memoizedSerializedSize = -1;
       IsNewBie_ = value;
     }
 
@@ -83,6 +86,7 @@ namespace PAD.Core.Network {
     }
     public void SetDeviceId(string value) {
       hasDeviceId = true;
+      memoizedSerializedSize = -1;
       DeviceId_ = value;
     }
 
@@ -98,6 +102,7 @@ namespace PAD.Core.Network {
     }
     public void SetName(string value) {
       hasName = true;
+      memoizedSerializedSize = -1;
       Name_ = value;
     }
 
@@ -113,6 +118,7 @@ namespace PAD.Core.Network {
     }
     public void SetLevel(int value) {
       hasLevel = true;
+      memoizedSerializedSize = -1;
       Level_ = value;
     }
 
@@ -128,6 +134,7 @@ namespace PAD.Core.Network {
     }
     public void SetExp(int value) {
       hasExp = true;
+      memoizedSerializedSize = -1;
       Exp_ = value;
     }
 
@@ -143,6 +150,7 @@ namespace PAD.Core.Network {
     }
     public void SetProperty(int value) {
       hasProperty = true;
+      memoizedSerializedSize = -1;
       Property_ = value;
     }
 
@@ -158,6 +166,7 @@ namespace PAD.Core.Network {
     }
     public void SetMoney(int value) {
       hasMoney = true;
+      memoizedSerializedSize = -1;
       Money_ = value;
     }
 
@@ -173,6 +182,7 @@ namespace PAD.Core.Network {
     }
     public void SetGold(int value) {
       hasGold = true;
+      memoizedSerializedSize = -1;
       Gold_ = value;
     }
 
@@ -188,6 +198,7 @@ namespace PAD.Core.Network {
     }
     public void SetMainHeroId(long value) {
       hasMainHeroId = true;
+      memoizedSerializedSize = -1;
       MainHeroId_ = value;
     }
 
@@ -203,6 +214,7 @@ namespace PAD.Core.Network {
     }
     public void SetMainTableHeroId(int value) {
       hasMainTableHeroId = true;
+      memoizedSerializedSize = -1;
       MainTableHeroId_ = value;
     }
 
@@ -218,6 +230,7 @@ namespace PAD.Core.Network {
     }
     public void SetLastLoginTime(string value) {
       hasLastLoginTime = true;
+      memoizedSerializedSize = -1;
       LastLoginTime_ = value;
     }
 
@@ -233,6 +246,7 @@ namespace PAD.Core.Network {
     }
     public void SetPowerCurrent(int value) {
       hasPowerCurrent = true;
+      memoizedSerializedSize = -1;
       PowerCurrent_ = value;
     }
 
@@ -248,6 +262,7 @@ namespace PAD.Core.Network {
     }
     public void SetPowerExtra(int value) {
       hasPowerExtra = true;
+      memoizedSerializedSize = -1;
       PowerExtra_ = value;
     }
 
@@ -263,6 +278,7 @@ namespace PAD.Core.Network {
     }
     public void SetPowerTime(int value) {
       hasPowerTime = true;
+      memoizedSerializedSize = -1;
       PowerTime_ = value;
     }
 
@@ -278,6 +294,7 @@ namespace PAD.Core.Network {
     }
     public void SetLeadershipExtra(int value) {
       hasLeadershipExtra = true;
+      memoizedSerializedSize = -1;
       LeadershipExtra_ = value;
     }
 
@@ -293,6 +310,7 @@ namespace PAD.Core.Network {
     }
     public void SetSlotExtra(int value) {
       hasSlotExtra = true;
+      memoizedSerializedSize = -1;
       SlotExtra_ = value;
     }
 
@@ -308,6 +326,7 @@ namespace PAD.Core.Network {
     }
     public void SetFriendExtra(int value) {
       hasFriendExtra = true;
+      memoizedSerializedSize = -1;
       FriendExtra_ = value;
     }
 
@@ -323,6 +342,7 @@ namespace PAD.Core.Network {
     }
     public void SetTeamExtra(int value) {
       hasTeamExtra = true;
+      memoizedSerializedSize = -1;
       TeamExtra_ = value;
     }
 
@@ -338,12 +358,13 @@ namespace PAD.Core.Network {
     }
     public void SetFriendPoint(int value) {
       hasFriendPoint = true;
+      memoizedSerializedSize = -1;
       FriendPoint_ = value;
     }
     
     /// <summary>
     /// -1 marks "not computed yet", and any real size is 0 or more. A message with no fields
-    /// present therefore caches 0 and is not recounted.
+    /// present therefore caches 0 and is not recounted until a setter resets it.
     /// </summary>
     private int memoizedSerializedSize = -1;
     /// <summary>
@@ -512,6 +533,10 @@ namespace PAD.Core.Network {
         switch (tag) {
           case 0:
             return result;
+          default: {
+            input.SkipField();
+            break;
+          }
           case 8: {
             // Assigning through the property also raises hasAccountId, so every field read from
             // the stream counts as present afterward.

@@ -358,6 +358,10 @@ namespace PAD.Core.Network {
         switch (tag) {
           case 0:
             return result;
+          default: {
+            input.SkipField();
+            break;
+          }
           case 8: {
             // Assigning through the property raises hasFriendId, so each field read from the
             // stream counts as present afterward.

@@ -202,6 +202,10 @@ namespace PAD.Core.Network{	[System.Serializable]
 	          case 0: {
 	            return _this;
 	          }
+	          default: {
+	            input.SkipField();
+	            break;
+	          }
 	          // A tag is the field number shifted left 3 bits, OR the wire type. 8 is field 1 as a
 	          // varint (type 0); 58 = 7 << 3 | 2 is field 7, length-delimited.
 	          case 8: {

@@ -75,6 +75,10 @@ namespace PAD.Core.Network{	[System.Serializable]
 	          case 0: {
 	            return _this;
 	          }
+	          default: {
+	            input.SkipField();
+	            break;
+	          }
 	          case 8: {
 	            _this.FriendId = input.ReadInt64();
 	            break;

@@ -52,6 +52,10 @@ namespace PAD.Core.Network{	[System.Serializable]
 	          case 0: {
 	            return _this;
 	          }
+	          default: {
+	            input.SkipField();
+	            break;
+	          }
 	          case 8: {
 	            _this.Stone = input.ReadInt32();
 	            break;

@@ -312,6 +312,10 @@ namespace PAD.Core.Network{	[System.Serializable]
 	          case 0: {
 	            return _this;
 	          }
+	          default: {
+	            input.SkipField();
+	            break;
+	          }
 	          case 8: {
 	            _this.Exp = input.ReadInt32();
 	            break;

@@ -349,6 +349,7 @@ namespace PAD.Core.Network {
             return _NewInstance;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {

@@ -347,6 +347,7 @@ namespace PAD.Core.Network {
             return _NewInstance;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {

@@ -393,6 +393,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return _baseReply;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 					case 8: {
 						_baseReply.Exp = input.ReadInt32();
 						break;

@@ -67,6 +67,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return _baseReply;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 					// Tag 8 is field 1 with varint wire type.
 					case 8: {
 						_baseReply.Statu = input.ReadInt32();

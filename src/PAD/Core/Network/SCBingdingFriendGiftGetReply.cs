@@ -105,6 +105,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return _baseReply;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 					case 8: {
 						_baseReply.CanStatus = input.ReadInt32();
 						break;

@@ -103,6 +103,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return _baseReply;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 					// Tag 10 is field 1 as a length-delimited message, and each entry read is
 					// appended.
 					case 10: {

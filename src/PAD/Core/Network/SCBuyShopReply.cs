@@ -124,6 +124,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return _baseReply;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 					case 10: {
 						PBHero values = new PBHero();
 						input.ReadMessage(values);

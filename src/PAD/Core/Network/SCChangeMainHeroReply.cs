@@ -66,6 +66,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return _baseReply;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 					// Tag 8 is field 1 as a varint, read as int64.
 					case 8: {
 						_baseReply.HeroId = input.ReadInt64();

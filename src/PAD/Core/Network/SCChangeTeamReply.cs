@@ -67,6 +67,10 @@ namespace PAD.Core.Network
 					case 0: {
 						return _baseReply;
 					}
+					default: {
+						input.SkipField();
+						break;
+					}
 					case 10: {
 						PBTeam values = new PBTeam();
 						input.ReadMessage(values);

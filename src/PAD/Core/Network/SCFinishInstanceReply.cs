@@ -197,6 +197,10 @@ namespace PAD.Core.Network {
 				case 0: {
 					return result;
 				}
+				default: {
+					input.SkipField();
+					break;
+				}
 				// A tag is the field number times 8 plus the wire type. 8 is field 1 as a varint,
 				// and 18 (2*8+2) is field 2 length-delimited.
 				case 8: {

@@ -193,6 +193,10 @@ namespace PAD.Core.Network {
 				case 0: {
 					return result;
 				}
+				default: {
+					input.SkipField();
+					break;
+				}
 				case 8: {
 					result.InstanceId = input.ReadInt32();
 					break;

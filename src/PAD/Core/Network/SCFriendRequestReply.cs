@@ -119,6 +119,10 @@ namespace PAD.Core.Network {
 				case 0: {
 					return result;
 				}
+				default: {
+					input.SkipField();
+					break;
+				}
 				// 10 is field 1 length-delimited (friends), and 18 is field 2 (requests). Each
 				// entry read is appended, so parsing into a filled message adds to its lists.
 				case 10: {

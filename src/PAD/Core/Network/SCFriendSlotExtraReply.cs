@@ -90,6 +90,10 @@ namespace PAD.Core.Network {
 				case 0: {
 					return result;
 				}
+				default: {
+					input.SkipField();
+					break;
+				}
 				// 8 is field 1 as a varint, and 16 (2*8+0) is field 2 as a varint. A field seen
 				// twice keeps its last value.
 				case 8: {

@@ -69,6 +69,10 @@ namespace PAD.Core.Network {
 				case 0: {
 					return result;
 				}
+				default: {
+					input.SkipField();
+					break;
+				}
 				// Tag 10 is field 1 length-delimited. Every hero read is appended, so parsing into
 				// a filled message adds to its list.
 				case 10: {

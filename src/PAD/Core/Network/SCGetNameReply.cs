@@ -45,7 +45,7 @@ namespace PAD.Core.Network {
 		{
 			int dataSize = 0;
 			foreach (string element in nameList) {
-				dataSize += pb::CodedOutputStream.ComputeStringSize(element);
+				dataSize += pb::CodedOutputStream.ComputeStringSizeNoTag(element);
 			}
 			size += dataSize;
 			// One tag byte is added per name, since field 1's tag fits in one byte. dataSize holds
@@ -72,6 +72,10 @@ namespace PAD.Core.Network {
 			switch (tag) {
 				case 0: {
 					return result;
+				}
+				default: {
+					input.SkipField();
+					break;
 				}
 				// Names are appended in the order read, after any already held.
 				case 10: {

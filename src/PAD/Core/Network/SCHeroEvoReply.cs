@@ -119,6 +119,10 @@ namespace PAD.Core.Network {
 				case 0: {
 					return result;
 				}
+				default: {
+					input.SkipField();
+					break;
+				}
 				case 10: {
 					PBHero subBuilder = new PBHero();
 					input.ReadMessage(subBuilder);

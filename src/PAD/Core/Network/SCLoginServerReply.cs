@@ -576,6 +576,7 @@ namespace PAD.Core.Network {
           case 0:
             return other;
           default: {
+            input.SkipField();
             break;
           }
           case 10: {

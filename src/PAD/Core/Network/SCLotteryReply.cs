@@ -80,6 +80,7 @@ namespace PAD.Core.Network {
           case 0:
             return other;
           default: {
+            input.SkipField();
             break;
           }
           // 10 = field 1 * 8 + wire type 2. Each hero is appended.

@@ -19,6 +19,7 @@ namespace PAD.Core.Network {
     public override PacketDistributed MergeFrom(pb::CodedInputStream input, PacketDistributed _base) {
       SCModuleStatusReply _this = (SCModuleStatusReply) _base;
       while (input.ReadTag() != 0) {
+        input.SkipField();
       }
       return _this;
     }

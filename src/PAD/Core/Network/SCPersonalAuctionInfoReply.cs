@@ -145,6 +145,10 @@ namespace PAD.Core.Network
                         // If Times arrives more than once, the last value read wins.
                         result.Times = input.ReadInt32();
                     }
+                    else
+                    {
+                        input.SkipField();
+                    }
                 }
                 else
                 {

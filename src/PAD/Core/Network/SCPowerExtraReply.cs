@@ -187,6 +187,10 @@ namespace PAD.Core.Network
                             {
                                 result.BuyPowerNumber = input.ReadInt32();
                             }
+                            else
+                            {
+                                input.SkipField();
+                            }
                         }
                         else
                         {

@@ -35,6 +35,7 @@ namespace PAD.Core.Network
         public void AddRandomFriend(PBRandomFriend value)
         {
             RandomFriend_.Add(value);
+            memoizedSerializedSize = -1;
         }
 
         private int memoizedSerializedSize = -1;
@@ -106,6 +107,10 @@ namespace PAD.Core.Network
                     // Entries are appended, so merging into a reply that already holds entries
                     // accumulates both sets.
                     result.AddRandomFriend(value);
+                }
+                else
+                {
+                    input.SkipField();
                 }
             }
             return result;

@@ -412,6 +412,10 @@ namespace PAD.Core.Network
                                                         {
                                                             result.Exp = input.ReadInt32();
                                                         }
+                                                        else
+                                                        {
+                                                            input.SkipField();
+                                                        }
                                                     }
                                                     else
                                                     {

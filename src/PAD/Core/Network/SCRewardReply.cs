@@ -239,6 +239,10 @@ namespace PAD.Core.Network
                                     // holds heroes keeps the earlier ones.
                                     result.AddIncrHero(value);
                                 }
+                                else
+                                {
+                                    input.SkipField();
+                                }
                             }
                             else
                             {

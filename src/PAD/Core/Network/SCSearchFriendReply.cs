@@ -256,6 +256,10 @@ namespace PAD.Core.Network
                                         // merging into it.
                                         result.Hero = value;
                                     }
+                                    else
+                                    {
+                                        input.SkipField();
+                                    }
                                 }
                                 else
                                 {

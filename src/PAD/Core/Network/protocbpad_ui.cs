@@ -266,6 +266,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {
@@ -432,6 +433,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {
@@ -540,6 +542,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {
@@ -642,6 +645,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {
@@ -760,6 +764,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {
@@ -936,6 +941,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {

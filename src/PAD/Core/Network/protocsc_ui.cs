@@ -67,6 +67,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 10: {
@@ -219,6 +220,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           case 8: {
@@ -317,6 +319,7 @@ namespace PAD.Core.Network {
             return result;
           }
           default: {
+            input.SkipField();
             break;
           }
           // Tag 10 is field 1 length-delimited. Each entry appends one PBDailyActiveInfo, keeping
