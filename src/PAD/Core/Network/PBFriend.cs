@@ -33,6 +33,7 @@ namespace PAD.Core.Network
         // The flag is never cleared. Once set, the field counts as present for sizing, writing and
         // IsInitialized.
         hasFriendId = true;
+        memoizedSerializedSize = -1;
         FriendId_ = value;
       }
     #endregion
@@ -56,6 +57,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetName(string value) {
         hasName = true;
+        memoizedSerializedSize = -1;
         Name_ = value;
       }
     #endregion
@@ -75,6 +77,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetLevel(int value) {
         hasLevel = true;
+        memoizedSerializedSize = -1;
         Level_ = value;
       }
     #endregion
@@ -94,6 +97,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetTableHeroId(int value) {
         hasTableHeroId = true;
+        memoizedSerializedSize = -1;
         TableHeroId_ = value;
       }
     #endregion
@@ -113,6 +117,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetProperty(int value) {
         hasProperty = true;
+        memoizedSerializedSize = -1;
         Property_ = value;
       }
     #endregion
@@ -132,6 +137,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetCollect(int value) {
         hasCollect = true;
+        memoizedSerializedSize = -1;
         Collect_ = value;
       }
     #endregion
@@ -151,6 +157,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetHpAddValue(int value) {
         hasHpAddValue = true;
+        memoizedSerializedSize = -1;
         HpAddValue_ = value;
       }
     #endregion
@@ -170,6 +177,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetAtkAddValue(int value) {
         hasAtkAddValue = true;
+        memoizedSerializedSize = -1;
         AtkAddValue_ = value;
       }
     #endregion
@@ -189,6 +197,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetRcuAddValue(int value) {
         hasRcuAddValue = true;
+        memoizedSerializedSize = -1;
         RcuAddValue_ = value;
       }
     #endregion
@@ -212,6 +221,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetAddFriendTime(string value) {
         hasAddFriendTime = true;
+        memoizedSerializedSize = -1;
         AddFriendTime_ = value;
       }
     #endregion
@@ -231,6 +241,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetLastLoginTime(string value) {
         hasLastLoginTime = true;
+        memoizedSerializedSize = -1;
         LastLoginTime_ = value;
       }
     #endregion
@@ -250,6 +261,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetLastBattleTime(string value) {
         hasLastBattleTime = true;
+        memoizedSerializedSize = -1;
         LastBattleTime_ = value;
       }
     #endregion
@@ -269,6 +281,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetHeroLevel(int value) {
         hasHeroLevel = true;
+        memoizedSerializedSize = -1;
         HeroLevel_ = value;
       }
     #endregion
@@ -288,6 +301,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetHeroSkillId(int value) {
         hasHeroSkillId = true;
+        memoizedSerializedSize = -1;
         HeroSkillId_ = value;
       }
     #endregion
@@ -307,6 +321,7 @@ namespace PAD.Core.Network
       /// </summary>
       public void SetStarLevel(int value) {
         hasStarLevel = true;
+        memoizedSerializedSize = -1;
         StarLevel_ = value;
       }
     #endregion
@@ -330,6 +345,7 @@ namespace PAD.Core.Network
 		/// </summary>
 		public void SetHpGrowthRate(int value) {
 		  hasHpGrowthRate = true;
+		  memoizedSerializedSize = -1;
 		  hpGrowthRate_ = value;
 		}
 		#endregion
@@ -349,6 +365,7 @@ namespace PAD.Core.Network
 		/// </summary>
 		public void SetAtGrowthRate(int value) {
 		  hasAtGrowthRate = true;
+		  memoizedSerializedSize = -1;
 		  atGrowthRate_ = value;
 		}
 		#endregion
@@ -368,6 +385,7 @@ namespace PAD.Core.Network
 		/// </summary>
 		public void SetRcuGrowthRate(int value) {
 		  hasRcuGrowthRate = true;
+		  memoizedSerializedSize = -1;
 		  rcuGrowthRate_ = value;
 		}
 		#endregion
@@ -380,8 +398,7 @@ namespace PAD.Core.Network
 
 	/// <summary>
 	/// -1 means the size has not been computed yet. The first call sums the present fields and
-	/// caches the total, and every later call returns that cached value. The Set methods do not
-	/// reset it.
+	/// caches the total, and later calls return that cached value until a Set method resets it.
 	/// </summary>
 	public override int SerializedSize() {
       int size = memoizedSerializedSize;

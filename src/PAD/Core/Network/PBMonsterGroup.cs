@@ -41,6 +41,7 @@ namespace PAD.Core.Network
     }
     public void AddMonster(global::PAD.Core.Network.PBMonster value) {
       Monster_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     #endregion
@@ -57,7 +58,7 @@ namespace PAD.Core.Network
         int msgSize = element.SerializedSize();
         // Each entry costs its tag, a length varint and its payload. A monster with only TableId =
         // 5 has a 2-byte payload, so it costs 1 + 1 + 2 = 4. An empty list gives 0. The total is
-        // cached, so monsters added later are not counted.
+        // cached until AddMonster clears it.
         size += pb::CodedOutputStream.ComputeTagSize(1) +
                 pb::CodedOutputStream.ComputeRawVarint32Size((uint) msgSize) + msgSize;
       }

@@ -30,6 +30,7 @@ namespace PAD.Core.Network {
     /// </summary>
     public void SetFriendId(long value) {
       hasFriendId = true;
+      memoizedSerializedSize = -1;
       FriendId_ = value;
     }
 
@@ -49,6 +50,7 @@ namespace PAD.Core.Network {
     }
     public void SetName(string value) {
       hasName = true;
+      memoizedSerializedSize = -1;
       Name_ = value;
     }
 
@@ -64,6 +66,7 @@ namespace PAD.Core.Network {
     }
     public void SetLevel(int value) {
       hasLevel = true;
+      memoizedSerializedSize = -1;
       Level_ = value;
     }
 
@@ -79,6 +82,7 @@ namespace PAD.Core.Network {
     }
     public void SetTableHeroId(int value) {
       hasTableHeroId = true;
+      memoizedSerializedSize = -1;
       TableHeroId_ = value;
     }
 
@@ -94,6 +98,7 @@ namespace PAD.Core.Network {
     }
     public void SetProperty(int value) {
       hasProperty = true;
+      memoizedSerializedSize = -1;
       Property_ = value;
     }
 
@@ -109,6 +114,7 @@ namespace PAD.Core.Network {
     }
     public void SetHpAddValue(int value) {
       hasHpAddValue = true;
+      memoizedSerializedSize = -1;
       HpAddValue_ = value;
     }
 
@@ -124,6 +130,7 @@ namespace PAD.Core.Network {
     }
     public void SetAtkAddValue(int value) {
       hasAtkAddValue = true;
+      memoizedSerializedSize = -1;
       AtkAddValue_ = value;
     }
 
@@ -139,6 +146,7 @@ namespace PAD.Core.Network {
     }
     public void SetRcuAddValue(int value) {
       hasRcuAddValue = true;
+      memoizedSerializedSize = -1;
       RcuAddValue_ = value;
     }
 
@@ -154,6 +162,7 @@ namespace PAD.Core.Network {
     }
     public void SetHeroLevel(int value) {
       hasHeroLevel = true;
+      memoizedSerializedSize = -1;
       HeroLevel_ = value;
     }
 
@@ -169,6 +178,7 @@ namespace PAD.Core.Network {
     }
     public void SetHeroSkillId(int value) {
       hasHeroSkillId = true;
+      memoizedSerializedSize = -1;
       HeroSkillId_ = value;
     }
 
@@ -184,6 +194,7 @@ namespace PAD.Core.Network {
     }
     public void SetStarLevel(int value) {
       hasStarLevel = true;
+      memoizedSerializedSize = -1;
       StarLevel_ = value;
     }
 
@@ -199,6 +210,7 @@ namespace PAD.Core.Network {
     }
     public void SetHpGrowthRate(int value) {
       hasHpGrowthRate = true;
+      memoizedSerializedSize = -1;
       hpGrowthRate_ = value;
     }
 
@@ -214,6 +226,7 @@ namespace PAD.Core.Network {
     }
     public void SetAtGrowthRate(int value) {
       hasAtGrowthRate = true;
+      memoizedSerializedSize = -1;
       atGrowthRate_ = value;
     }
 
@@ -229,12 +242,13 @@ namespace PAD.Core.Network {
     }
     public void SetRcuGrowthRate(int value) {
       hasRcuGrowthRate = true;
+      memoizedSerializedSize = -1;
       rcuGrowthRate_ = value;
     }
     
     /// <summary>
     /// -1 means not computed yet. A message with no fields present caches 0, which is still a real
-    /// size and is not recounted.
+    /// size and is not recounted until a setter resets it.
     /// </summary>
     private int memoizedSerializedSize = -1;
     /// <summary>

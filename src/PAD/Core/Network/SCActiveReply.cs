@@ -24,6 +24,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetActiveId(int value) {
 	      hasActiveId = true;
+	      memoizedSerializedSize = -1;
 	      activeId_ = value;
 	    }
 	
@@ -39,6 +40,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetStatu(int value) {
 	      hasStatu = true;
+	      memoizedSerializedSize = -1;
 	      statu_ = value;
 	    }
 	
@@ -54,6 +56,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPeriodDemand(int value) {
 	      hasPeriodDemand = true;
+	      memoizedSerializedSize = -1;
 	      periodDemand_ = value;
 	    }
 	
@@ -69,6 +72,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetMoney(int value) {
 	      hasMoney = true;
+	      memoizedSerializedSize = -1;
 	      money_ = value;
 	    }
 	
@@ -84,6 +88,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPoint(int value) {
 	      hasPoint = true;
+	      memoizedSerializedSize = -1;
 	      point_ = value;
 	    }
 	
@@ -99,6 +104,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetStone(int value) {
 	      hasStone = true;
+	      memoizedSerializedSize = -1;
 	      stone_ = value;
 	    }
 	
@@ -119,12 +125,12 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void AddHero(PBHero value) {
 	      hero_.Add(value);
+	      memoizedSerializedSize = -1;
 	    }
 	
 	    /// <summary>
 	    /// -1 means the size has not been computed, because a real size is never negative. The
-	    /// first call caches the total and no setter clears it, so set every field before the size
-	    /// is first asked for.
+	    /// first call caches the total, and each setter and AddHero clears it.
 	    /// </summary>
 	    private int memoizedSerializedSize = -1;
 	    public override int SerializedSize() {

@@ -31,6 +31,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddName(string value) {
 		name_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	#endregion
 

@@ -23,6 +23,7 @@ namespace PAD.Core.Network {
     }
     public void SetResultJson(string value) {
       hasResultJson = true;
+      memoizedSerializedSize = -1;
       ResultJson_ = value;
     }
 
@@ -38,6 +39,7 @@ namespace PAD.Core.Network {
     }
     public void SetPlayer(PBPlayer value) {
       hasPlayer = true;
+      memoizedSerializedSize = -1;
       Player_ = value;
     }
 
@@ -58,6 +60,7 @@ namespace PAD.Core.Network {
     }
     public void AddHero(PBHero value) {
       Hero_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int TeamFieldNumber = 4;
@@ -73,6 +76,7 @@ namespace PAD.Core.Network {
     }
     public void AddTeam(PBTeam value) {
       Team_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int ProcessFieldNumber = 5;
@@ -87,6 +91,7 @@ namespace PAD.Core.Network {
     }
     public void SetProcess(int value) {
       hasProcess = true;
+      memoizedSerializedSize = -1;
       Process_ = value;
     }
 
@@ -106,6 +111,7 @@ namespace PAD.Core.Network {
     }
     public void SetMissionFlag(pb::ByteString value) {
       hasMissionFlag = true;
+      memoizedSerializedSize = -1;
       MissionFlag_ = value;
     }
 
@@ -122,6 +128,7 @@ namespace PAD.Core.Network {
     }
     public void AddFriend(PBFriend value) {
       Friend_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int FriendRequestFieldNumber = 8;
@@ -137,6 +144,7 @@ namespace PAD.Core.Network {
     }
     public void AddFriendRequest(PBFriend value) {
       FriendRequest_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int NewFriendCountFieldNumber = 9;
@@ -151,6 +159,7 @@ namespace PAD.Core.Network {
     }
     public void SetNewFriendCount(int value) {
       hasNewFriendCount = true;
+      memoizedSerializedSize = -1;
       NewFriendCount_ = value;
     }
 
@@ -166,6 +175,7 @@ namespace PAD.Core.Network {
     }
     public void SetServerTime(string value) {
       hasServerTime = true;
+      memoizedSerializedSize = -1;
       ServerTime_ = value;
     }
 
@@ -181,6 +191,7 @@ namespace PAD.Core.Network {
     }
     public void SetLotteryInfo(PBLotteryInfo value) {
       hasLotteryInfo = true;
+      memoizedSerializedSize = -1;
       LotteryInfo_ = value;
     }
 
@@ -197,6 +208,7 @@ namespace PAD.Core.Network {
     }
     public void AddActiveInfo(PBActiveInfo value) {
       ActiveInfo_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int NotifyInfoFieldNumber = 13;
@@ -211,6 +223,7 @@ namespace PAD.Core.Network {
     }
     public void SetNotifyInfo(string value) {
       hasNotifyInfo = true;
+      memoizedSerializedSize = -1;
       NotifyInfo_ = value;
     }
 
@@ -227,6 +240,7 @@ namespace PAD.Core.Network {
     }
     public void AddHeroDungeonId(int value) {
       heroDungeonId_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int deviceTokenFieldNumber = 15;
@@ -241,6 +255,7 @@ namespace PAD.Core.Network {
     }
     public void SetDeviceToken(int value) {
       hasDeviceToken = true;
+      memoizedSerializedSize = -1;
       deviceToken_ = value;
     }
 
@@ -257,6 +272,7 @@ namespace PAD.Core.Network {
     }
     public void AddPriceStoneId(int value) {
       priceStoneId_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int BingdingFriendRequestFieldNumber = 17;
@@ -272,6 +288,7 @@ namespace PAD.Core.Network {
     }
     public void AddBingdingFriendRequest(PBFriend value) {
       BingdingFriendRequest_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int moduleStatusReplyFieldNumber = 18;
@@ -286,6 +303,7 @@ namespace PAD.Core.Network {
     }
     public void SetModuleStatusReply(SCModuleStatusReply value) {
       hasModuleStatusReply = true;
+      memoizedSerializedSize = -1;
       moduleStatusReply_ = value;
     }
 
@@ -301,6 +319,7 @@ namespace PAD.Core.Network {
     }
     public void SetTreeMoney(int value) {
       hasTreeMoney = true;
+      memoizedSerializedSize = -1;
       treeMoney_ = value;
     }
 
@@ -316,6 +335,7 @@ namespace PAD.Core.Network {
     }
     public void SetVip(SCVipSignReply value) {
       hasVip = true;
+      memoizedSerializedSize = -1;
       vip_ = value;
     }
 
@@ -332,6 +352,7 @@ namespace PAD.Core.Network {
     }
     public void AddVipGift(int value) {
       vipGift_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int BuyPowerNumberFieldNumber = 22;
@@ -346,6 +367,7 @@ namespace PAD.Core.Network {
     }
     public void SetBuyPowerNumber(int value) {
       hasBuyPowerNumber = true;
+      memoizedSerializedSize = -1;
       BuyPowerNumber_ = value;
     }
 
