@@ -24,6 +24,7 @@ namespace PAD.Core.Network {
     }
     public void SetInstanceId(int value) {
       hasInstanceId = true;
+      memoizedSerializedSize = -1;
       InstanceId_ = value;
     }
 
@@ -39,6 +40,7 @@ namespace PAD.Core.Network {
     }
     public void SetResult(int value) {
       hasResult = true;
+      memoizedSerializedSize = -1;
       Result_ = value;
     }
 
@@ -54,6 +56,7 @@ namespace PAD.Core.Network {
     }
     public void SetDataIllegal(int value) {
       hasDataIllegal = true;
+      memoizedSerializedSize = -1;
       DataIllegal_ = value;
     }
 
@@ -69,6 +72,7 @@ namespace PAD.Core.Network {
     }
     public void SetSampleHeroIndex(int value) {
       hasSampleHeroIndex = true;
+      memoizedSerializedSize = -1;
       SampleHeroIndex_ = value;
     }
 
@@ -84,6 +88,7 @@ namespace PAD.Core.Network {
     }
     public void SetBaseAttack(int value) {
       hasBaseAttack = true;
+      memoizedSerializedSize = -1;
       BaseAttack_ = value;
     }
 
@@ -99,6 +104,7 @@ namespace PAD.Core.Network {
     }
     public void SetLevel(int value) {
       hasLevel = true;
+      memoizedSerializedSize = -1;
       Level_ = value;
     }
 
@@ -114,6 +120,7 @@ namespace PAD.Core.Network {
     }
     public void SetAddAttack(int value) {
       hasAddAttack = true;
+      memoizedSerializedSize = -1;
       AddAttack_ = value;
     }
 
@@ -129,6 +136,7 @@ namespace PAD.Core.Network {
     }
     public void SetAtGrowthRate(int value) {
       hasAtGrowthRate = true;
+      memoizedSerializedSize = -1;
       AtGrowthRate_ = value;
     }
 
@@ -144,6 +152,7 @@ namespace PAD.Core.Network {
     }
     public void SetStarLevel(int value) {
       hasStarLevel = true;
+      memoizedSerializedSize = -1;
       StarLevel_ = value;
     }
 
@@ -159,6 +168,7 @@ namespace PAD.Core.Network {
     }
     public void SetSampleSkillHeroIndex(int value) {
       hasSampleSkillHeroIndex = true;
+      memoizedSerializedSize = -1;
       SampleSkillHeroIndex_ = value;
     }
 
@@ -172,6 +182,7 @@ namespace PAD.Core.Network {
     }
     public void AddSkillParam(int value) {
       SkillParam_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int ActiveSkillHeroIndexFieldNumber = 12;
@@ -186,6 +197,7 @@ namespace PAD.Core.Network {
     }
     public void SetActiveSkillHeroIndex(int value) {
       hasActiveSkillHeroIndex = true;
+      memoizedSerializedSize = -1;
       ActiveSkillHeroIndex_ = value;
     }
 
@@ -199,6 +211,7 @@ namespace PAD.Core.Network {
     }
     public void AddActiveskillParam(int value) {
       ActiveskillParam_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int ActiveSkillCostFieldNumber = 14;
@@ -213,6 +226,7 @@ namespace PAD.Core.Network {
     }
     public void SetActiveSkillCost(int value) {
       hasActiveSkillCost = true;
+      memoizedSerializedSize = -1;
       ActiveSkillCost_ = value;
     }
 

@@ -20,6 +20,7 @@ namespace PAD.Core.Network {
     }
     public void SetId(int value) {
       hasId = true;
+      memoizedSerializedSize = -1;
       Id_ = value;
     }
 

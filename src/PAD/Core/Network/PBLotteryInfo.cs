@@ -32,8 +32,8 @@ namespace PAD.Core.Network
     bool hasLimitCount;
     private int limitCount_;
     /// <summary>
-    /// Holds -1 until SerializedSize first runs. The setters never reset it, so the cached size
-    /// reflects the fields as they were at that first call.
+    /// Holds -1 until SerializedSize first runs. Each setter resets it, so the size is counted
+    /// again after a change.
     /// </summary>
     private int memoizedSerializedSize = -1;
     #endregion
@@ -55,6 +55,7 @@ namespace PAD.Core.Network
     }
     public void SetFriendTimeCd(int value) {
       hasFriendTimeCd = true;
+      memoizedSerializedSize = -1;
       friendTimeCd_ = value;
     }
 
@@ -71,6 +72,7 @@ namespace PAD.Core.Network
     }
     public void SetFriendCount(int value) {
       hasFriendCount = true;
+      memoizedSerializedSize = -1;
       friendCount_ = value;
     }
 
@@ -87,6 +89,7 @@ namespace PAD.Core.Network
     }
     public void SetGemTimeCd(int value) {
       hasGemTimeCd = true;
+      memoizedSerializedSize = -1;
       gemTimeCd_ = value;
     }
 
@@ -103,6 +106,7 @@ namespace PAD.Core.Network
     }
     public void SetGemCount(int value) {
       hasGemCount = true;
+      memoizedSerializedSize = -1;
       gemCount_ = value;
     }
 
@@ -119,6 +123,7 @@ namespace PAD.Core.Network
     }
     public void SetLimitCount(int value) {
       hasLimitCount = true;
+      memoizedSerializedSize = -1;
       limitCount_ = value;
     }
 

@@ -38,8 +38,8 @@ namespace PAD.Core.Network
     bool hasExpirationTime;
     private int expirationTime_;
     /// <summary>
-    /// Holds -1 until SerializedSize first runs. No setter here clears it, so fields changed
-    /// afterwards are not reflected in the cached size.
+    /// Holds -1 until SerializedSize first runs. Each setter clears it, so fields changed
+    /// afterwards are counted again.
     /// </summary>
     private int memoizedSerializedSize = -1;
     #endregion
@@ -61,6 +61,7 @@ namespace PAD.Core.Network
     }
     public void SetId(long value) {
       hasId = true;
+      memoizedSerializedSize = -1;
       id_ = value;
     }
 
@@ -77,6 +78,7 @@ namespace PAD.Core.Network
     }
     public void SetTitle(string value) {
       hasTitle = true;
+      memoizedSerializedSize = -1;
       title_ = value;
     }
 
@@ -93,6 +95,7 @@ namespace PAD.Core.Network
     }
     public void SetContent(string value) {
       hasContent = true;
+      memoizedSerializedSize = -1;
       content_ = value;
     }
 
@@ -109,6 +112,7 @@ namespace PAD.Core.Network
     }
     public void SetItems(string value) {
       hasItems = true;
+      memoizedSerializedSize = -1;
       items_ = value;
     }
 
@@ -125,6 +129,7 @@ namespace PAD.Core.Network
     }
     public void SetStatus(int value) {
       hasStatus = true;
+      memoizedSerializedSize = -1;
       status_ = value;
     }
 
@@ -141,6 +146,7 @@ namespace PAD.Core.Network
     }
     public void SetPostTime(int value) {
       hasPostTime = true;
+      memoizedSerializedSize = -1;
       postTime_ = value;
     }
 
@@ -157,6 +163,7 @@ namespace PAD.Core.Network
     }
     public void SetExpirationTime(int value) {
       hasExpirationTime = true;
+      memoizedSerializedSize = -1;
       expirationTime_ = value;
     }
 

@@ -56,8 +56,8 @@ namespace PAD.Core.Network
     bool hasRandomHero1Level;
     private int RandomHero1Level_;
     /// <summary>
-    /// Holds -1 until SerializedSize first runs. The setters never clear it, so any field set after
-    /// the first size or write call is missing from the cached total.
+    /// Holds -1 until SerializedSize first runs. Each setter clears it, so a field set after the
+    /// first size or write call is counted again.
     /// </summary>
     private int memoizedSerializedSize = -1;
     #endregion
@@ -79,6 +79,7 @@ namespace PAD.Core.Network
     }
     public void SetTableId(int value) {
       hasTableId = true;
+      memoizedSerializedSize = -1;
       TableId_ = value;
     }
 
@@ -95,6 +96,7 @@ namespace PAD.Core.Network
     }
     public void SetAttackFirst(int value) {
       hasAttackFirst = true;
+      memoizedSerializedSize = -1;
       AttackFirst_ = value;
     }
 
@@ -111,6 +113,7 @@ namespace PAD.Core.Network
     }
     public void SetDropMoney(int value) {
       hasDropMoney = true;
+      memoizedSerializedSize = -1;
       DropMoney_ = value;
     }
 
@@ -127,6 +130,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomMoney(int value) {
       hasRandomMoney = true;
+      memoizedSerializedSize = -1;
       RandomMoney_ = value;
     }
 
@@ -143,6 +147,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomHeroId(int value) {
       hasRandomHeroId = true;
+      memoizedSerializedSize = -1;
       RandomHeroId_ = value;
     }
 
@@ -159,6 +164,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomHeroLevel(int value) {
       hasRandomHeroLevel = true;
+      memoizedSerializedSize = -1;
       RandomHeroLevel_ = value;
     }
 
@@ -175,6 +181,7 @@ namespace PAD.Core.Network
     }
     public void SetProperty(int value) {
       hasProperty = true;
+      memoizedSerializedSize = -1;
       Property_ = value;
     }
 
@@ -191,6 +198,7 @@ namespace PAD.Core.Network
     }
     public void SetAI(int value) {
       hasAI = true;
+      memoizedSerializedSize = -1;
       AI_ = value;
     }
 
@@ -207,6 +215,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomHpGrowthRate(int value) {
       hasRandomHpGrowthRate = true;
+      memoizedSerializedSize = -1;
       RandomHpGrowthRate_ = value;
     }
 
@@ -223,6 +232,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomAtGrowthRate(int value) {
       hasRandomAtGrowthRate = true;
+      memoizedSerializedSize = -1;
       RandomAtGrowthRate_ = value;
     }
 
@@ -239,6 +249,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomRcuGrowthRate(int value) {
       hasRandomRcuGrowthRate = true;
+      memoizedSerializedSize = -1;
       RandomRcuGrowthRate_ = value;
     }
 
@@ -255,6 +266,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomHero1Id(int value) {
       hasRandomHero1Id = true;
+      memoizedSerializedSize = -1;
       RandomHero1Id_ = value;
     }
 
@@ -271,6 +283,7 @@ namespace PAD.Core.Network
     }
     public void SetRandomHero1Level(int value) {
       hasRandomHero1Level = true;
+      memoizedSerializedSize = -1;
       RandomHero1Level_ = value;
     }
 

@@ -17,6 +17,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetFriendId(long value) {
 	      hasFriendId = true;
+	      memoizedSerializedSize = -1;
 	      FriendId_ = value;
 	    }
 	
@@ -36,6 +37,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetFriendName(string value) {
 	      hasFriendName = true;
+	      memoizedSerializedSize = -1;
 	      FriendName_ = value;
 	    }
 	

@@ -17,12 +17,12 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetStone(int value) {
 	      hasStone = true;
+	      memoizedSerializedSize = -1;
 	      Stone_ = value;
 	    }
 	
 	    /// <summary>
-	    /// The size is cached on the first call and never reset, so set Stone before the size is
-	    /// first taken.
+	    /// The size is cached on the first call and reset by SetStone.
 	    /// </summary>
 	    private int memoizedSerializedSize = -1;
 	    public override int SerializedSize() {

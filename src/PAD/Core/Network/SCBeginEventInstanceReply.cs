@@ -25,6 +25,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetExp(int value) {
 	      hasExp = true;
+	      memoizedSerializedSize = -1;
 	      Exp_ = value;
 	    }
 	
@@ -40,6 +41,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPercentFire(int value) {
 	      hasPercentFire = true;
+	      memoizedSerializedSize = -1;
 	      PercentFire_ = value;
 	    }
 	
@@ -55,6 +57,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPercentWater(int value) {
 	      hasPercentWater = true;
+	      memoizedSerializedSize = -1;
 	      PercentWater_ = value;
 	    }
 	
@@ -70,6 +73,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPercentWood(int value) {
 	      hasPercentWood = true;
+	      memoizedSerializedSize = -1;
 	      PercentWood_ = value;
 	    }
 	
@@ -85,6 +89,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPercentLight(int value) {
 	      hasPercentLight = true;
+	      memoizedSerializedSize = -1;
 	      PercentLight_ = value;
 	    }
 	
@@ -100,6 +105,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPercentDark(int value) {
 	      hasPercentDark = true;
+	      memoizedSerializedSize = -1;
 	      PercentDark_ = value;
 	    }
 	
@@ -115,6 +121,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetPercentBlood(int value) {
 	      hasPercentBlood = true;
+	      memoizedSerializedSize = -1;
 	      PercentBlood_ = value;
 	    }
 	
@@ -130,6 +137,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetInstanceId(int value) {
 	      hasInstanceId = true;
+	      memoizedSerializedSize = -1;
 	      InstanceId_ = value;
 	    }
 	
@@ -145,6 +153,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetTeamId(int value) {
 	      hasTeamId = true;
+	      memoizedSerializedSize = -1;
 	      TeamId_ = value;
 	    }
 	
@@ -160,6 +169,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetFriendId(long value) {
 	      hasFriendId = true;
+	      memoizedSerializedSize = -1;
 	      FriendId_ = value;
 	    }
 	
@@ -180,6 +190,7 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void AddMonsterGroup(PBMonsterGroup value) {
 	      MonsterGroup_.Add(value);
+	      memoizedSerializedSize = -1;
 	    }
 	
 	    public const int IsFriendFieldNumber = 12;
@@ -197,13 +208,13 @@ namespace PAD.Core.Network{	[System.Serializable]
 	    }
 	    public void SetIsFriend(int value) {
 	      hasIsFriend = true;
+	      memoizedSerializedSize = -1;
 	      IsFriend_ = value;
 	    }
 	
 	    /// <summary>
-	    /// -1 means the size has not been computed. It is cached on the first call and never
-	    /// cleared, so every field and group must be in place before the size is first requested,
-	    /// including by an enclosing message.
+	    /// -1 means the size has not been computed. It is cached on the first call and cleared by
+	    /// each setter and AddMonsterGroup. A change inside a group already added is not seen.
 	    /// </summary>
 	    private int memoizedSerializedSize = -1;
 	    public override int SerializedSize() {

@@ -170,7 +170,7 @@ namespace PAD.Core.Network {
 
     /// <summary>
     /// -1 means the size has not been computed. Any other value is returned by SerializedSize as
-    /// is.
+    /// is, until a setter or AddMonsterGroup resets it.
     /// </summary>
     private int memoizedSerializedSize = -1;
     

@@ -153,6 +153,7 @@ namespace PAD.Core.Network {
 
     public void AddMonsterGroup(global::PAD.Core.Network.PBMonsterGroup value) {
         MonsterGroup_.Add(value);
+        memoizedSerializedSize = -1;
       } 
 
     public const int IsFriendFieldNumber = 12;
@@ -168,7 +169,7 @@ namespace PAD.Core.Network {
 
     /// <summary>
     /// -1 marks "not computed". Once a size is stored, SerializedSize returns it without
-    /// recounting.
+    /// recounting until a setter or Add method resets it.
     /// </summary>
     private int memoizedSerializedSize = -1;
     
@@ -177,56 +178,67 @@ namespace PAD.Core.Network {
       
       public void SetExp(int value) {
         hasExp = true;
+        memoizedSerializedSize = -1;
         Exp_ = value;
       }
 
       public void SetPercentFire(int value) {
         hasPercentFire = true;
+        memoizedSerializedSize = -1;
         PercentFire_ = value;
       }
 
       public void SetPercentWater(int value) {
         hasPercentWater = true;
+        memoizedSerializedSize = -1;
         PercentWater_ = value;
       }
 
       public void SetPercentWood(int value) {
         hasPercentWood = true;
+        memoizedSerializedSize = -1;
         PercentWood_ = value;
       }
 
       public void SetPercentLight(int value) {
         hasPercentLight = true;
+        memoizedSerializedSize = -1;
         PercentLight_ = value;
       }
 
       public void SetPercentDark(int value) {
         hasPercentDark = true;
+        memoizedSerializedSize = -1;
         PercentDark_ = value;
       }
 
       public void SetPercentBlood(int value) {
         hasPercentBlood = true;
+        memoizedSerializedSize = -1;
         PercentBlood_ = value;
       }
 
       public void SetInstanceId(int value) {
         hasInstanceId = true;
+        memoizedSerializedSize = -1;
         InstanceId_ = value;
       }
 
       public void SetTeamId(int value) {
         hasTeamId = true;
+        memoizedSerializedSize = -1;
         TeamId_ = value;
       }
 
       public void SetFriendId(long value) {
         hasFriendId = true;
+        memoizedSerializedSize = -1;
         FriendId_ = value;
       }
 
       public void SetIsFriend(int value) {
         hasIsFriend = true;
+        memoizedSerializedSize = -1;
         IsFriend_ = value;
       }
     #endregion

@@ -36,6 +36,7 @@ namespace PAD.Core.Network
 		/// </summary>
 		public void SetExp(int value) {
 			hasExp = true;
+			memoizedSerializedSize = -1;
 			Exp_ = value;
 		}
 
@@ -56,6 +57,7 @@ namespace PAD.Core.Network
 
 		public void SetPercentFire(int value) {
 			hasPercentFire = true;
+			memoizedSerializedSize = -1;
 			PercentFire_ = value;
 		}
 
@@ -76,6 +78,7 @@ namespace PAD.Core.Network
 
 		public void SetPercentWater(int value) {
 			hasPercentWater = true;
+			memoizedSerializedSize = -1;
 			PercentWater_ = value;
 		}
 
@@ -96,6 +99,7 @@ namespace PAD.Core.Network
 
 		public void SetPercentWood(int value) {
 			hasPercentWood = true;
+			memoizedSerializedSize = -1;
 			PercentWood_ = value;
 		}
 
@@ -116,6 +120,7 @@ namespace PAD.Core.Network
 
 		public void SetPercentLight(int value) {
 			hasPercentLight = true;
+			memoizedSerializedSize = -1;
 			PercentLight_ = value;
 		}
 
@@ -136,6 +141,7 @@ namespace PAD.Core.Network
 
 		public void SetPercentDark(int value) {
 			hasPercentDark = true;
+			memoizedSerializedSize = -1;
 			PercentDark_ = value;
 		}
 
@@ -156,6 +162,7 @@ namespace PAD.Core.Network
 
 		public void SetPercentBlood(int value) {
 			hasPercentBlood = true;
+			memoizedSerializedSize = -1;
 			PercentBlood_ = value;
 		}
 
@@ -176,6 +183,7 @@ namespace PAD.Core.Network
 
 		public void SetInstanceId(int value) {
 			hasInstanceId = true;
+			memoizedSerializedSize = -1;
 			InstanceId_ = value;
 		}
 
@@ -196,6 +204,7 @@ namespace PAD.Core.Network
 
 		public void SetTeamId(int value) {
 			hasTeamId = true;
+			memoizedSerializedSize = -1;
 			TeamId_ = value;
 		}
 
@@ -219,6 +228,7 @@ namespace PAD.Core.Network
 
 		public void SetFriendId(long value) {
 			hasFriendId = true;
+			memoizedSerializedSize = -1;
 			FriendId_ = value;
 		}
 
@@ -248,6 +258,7 @@ namespace PAD.Core.Network
 		{
 		
 			MonsterGroup_.Add( value );
+			memoizedSerializedSize = -1;
 		}
 
 		private bool hasIsFriend;
@@ -267,13 +278,13 @@ namespace PAD.Core.Network
 
 		public void SetIsFriend(int value) {
 			hasIsFriend = true;
+			memoizedSerializedSize = -1;
 			IsFriend_ = value;
 		}
 
 		/// <summary>
-		/// The size is cached on the first call, and neither the setters nor AddMonsterGroup clear
-		/// it. Set every field before the size is first requested, or later writes will not match
-		/// the cached length.
+		/// The size is cached on the first call, and the setters and AddMonsterGroup clear it. A
+		/// change inside a group already added is not seen.
 		/// </summary>
 		private int memoizedSerializedSize = -1;
 		public override int SerializedSize() {

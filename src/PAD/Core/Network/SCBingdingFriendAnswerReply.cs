@@ -30,12 +30,12 @@ namespace PAD.Core.Network
 
 		public void SetStatu(int value) {
 			hasStatu = true;
+			memoizedSerializedSize = -1;
 			statu_ = value;
 		}
 
 		/// <summary>
-		/// The size is cached on the first call and SetStatu does not clear it, so set Statu before
-		/// the size is first requested.
+		/// The size is cached on the first call and SetStatu clears it.
 		/// </summary>
 		private int memoizedSerializedSize = -1;
 		public override int SerializedSize() {

@@ -29,11 +29,12 @@ namespace PAD.Core.Network
 
 		public void SetStatu(int value) {
 			hasStatu = true;
+			memoizedSerializedSize = -1;
 			statu_ = value;
 		}
 
 		/// <summary>
-		/// Computed once, so changing Statu afterwards leaves this size stale.
+		/// Cached until SetStatu clears it.
 		/// </summary>
 		private int memoizedSerializedSize = -1;
 		public override int SerializedSize() {

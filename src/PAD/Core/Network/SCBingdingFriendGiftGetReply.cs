@@ -31,6 +31,7 @@ namespace PAD.Core.Network
 
 		public void SetCanStatus(int value) {
 			hasCanStatus = true;
+			memoizedSerializedSize = -1;
 			canStatus_ = value;
 		}
 
@@ -59,6 +60,7 @@ namespace PAD.Core.Network
 		{
 		
 			hero_.Add( value );
+			memoizedSerializedSize = -1;
 		}
 
 		private int memoizedSerializedSize = -1;

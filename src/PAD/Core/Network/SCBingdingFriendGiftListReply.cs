@@ -33,6 +33,7 @@ namespace PAD.Core.Network
 		{
 		
 			giftList_.Add( value );
+			memoizedSerializedSize = -1;
 		}
 
 		private bool hasCode;
@@ -56,6 +57,7 @@ namespace PAD.Core.Network
 
 		public void SetCode(string value) {
 			hasCode = true;
+			memoizedSerializedSize = -1;
 			code_ = value;
 		}
 

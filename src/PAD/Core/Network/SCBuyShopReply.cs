@@ -33,6 +33,7 @@ namespace PAD.Core.Network
 
 		public void SetHero(PBHero value) {
 			hasHero = true;
+			memoizedSerializedSize = -1;
 			hero_ = value;
 		}
 
@@ -53,6 +54,7 @@ namespace PAD.Core.Network
 
 		public void SetMoney(int value) {
 			hasMoney = true;
+			memoizedSerializedSize = -1;
 			money_ = value;
 		}
 
@@ -73,6 +75,7 @@ namespace PAD.Core.Network
 
 		public void SetIMoney(int value) {
 			hasIMoney = true;
+			memoizedSerializedSize = -1;
 			iMoney_ = value;
 		}
 

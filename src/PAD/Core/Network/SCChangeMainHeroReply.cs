@@ -29,11 +29,12 @@ namespace PAD.Core.Network
 
 		public void SetHeroId(long value) {
 			hasHeroId = true;
+			memoizedSerializedSize = -1;
 			HeroId_ = value;
 		}
 
 		/// <summary>
-		/// The size is cached on the first call and kept after later SetHeroId calls.
+		/// The size is cached on the first call and cleared by later SetHeroId calls.
 		/// </summary>
 		private int memoizedSerializedSize = -1;
 		public override int SerializedSize() {

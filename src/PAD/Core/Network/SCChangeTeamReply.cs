@@ -29,6 +29,7 @@ namespace PAD.Core.Network
 
 		public void SetTeam(PBTeam value) {
 			hasTeam = true;
+			memoizedSerializedSize = -1;
 			Team_ = value;
 		}
 

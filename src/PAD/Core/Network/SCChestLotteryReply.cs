@@ -34,6 +34,7 @@ namespace PAD.Core.Network
 
 		public void SetHero(PBHero value) {
 			hasHero = true;
+			memoizedSerializedSize = -1;
 			Hero_ = value;
 		}
 
@@ -54,6 +55,7 @@ namespace PAD.Core.Network
 
 		public void SetLotteryInfo(PBLotteryInfo value) {
 			hasLotteryInfo = true;
+			memoizedSerializedSize = -1;
 			lotteryInfo_ = value;
 		}
 

@@ -48,6 +48,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetInstanceId(int value) {
 		hasInstanceId = true;
+		memoizedSerializedSize = -1;
 		InstanceId_ = value;
 	}
 	
@@ -60,6 +61,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetPlayer(PBPlayer value) {
 		hasPlayer = true;
+		memoizedSerializedSize = -1;
 		Player_ = value ;
 	}
 	
@@ -74,6 +76,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddHero(PBHero value) {
 		Hero_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	
 	public bool HasProcess {
@@ -85,6 +88,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetProcess(int value) {
 		hasProcess = true;
+		memoizedSerializedSize = -1;
 		Process_ = value;
 	}
 	
@@ -97,6 +101,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetResult(int value) {
 		hasResult = true;
+		memoizedSerializedSize = -1;
 		Result_ = value;
 	}
 	
@@ -111,6 +116,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddActiveInfo(PBActiveInfo value) {
 		ActiveInfo_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	#endregion
 
@@ -118,9 +124,8 @@ namespace PAD.Core.Network {
     // 序列化检查
     private int memoizedSerializedSize = -1;
     /// <summary>
-    /// The size is computed once and cached, with -1 meaning not yet computed. Setters and Add
-    /// methods do not reset the cache, so fill every field before the first call here or to
-    /// WriteTo.
+    /// The size is cached, with -1 meaning not yet computed. Setters and Add methods reset the
+    /// cache.
     /// </summary>
     public override int SerializedSize() {
         int size = memoizedSerializedSize;

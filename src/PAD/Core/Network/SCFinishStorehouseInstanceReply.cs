@@ -49,6 +49,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetInstanceId(int value) {
 		hasInstanceId = true;
+		memoizedSerializedSize = -1;
 		InstanceId_ = value;
 	}
 	
@@ -61,6 +62,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetPlayer(PBPlayer value) {
 		hasPlayer = true;
+		memoizedSerializedSize = -1;
 		Player_ = value ;
 	}
 	
@@ -75,6 +77,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddHero(PBHero value) {
 		Hero_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	
 	public bool HasResult {
@@ -86,6 +89,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetResult(int value) {
 		hasResult = true;
+		memoizedSerializedSize = -1;
 		Result_ = value;
 	}
 	
@@ -98,6 +102,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetStorehouseInfo(PBStorehouseInfo value) {
 		hasStorehouseInfo = true;
+		memoizedSerializedSize = -1;
 		StorehouseInfo_ = value ;
 	}
 	
@@ -112,6 +117,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddActiveInfo(PBActiveInfo value) {
 		ActiveInfo_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	#endregion
 
@@ -119,8 +125,8 @@ namespace PAD.Core.Network {
     // 序列化检查
     private int memoizedSerializedSize = -1;
     /// <summary>
-    /// The size is computed once and cached, with -1 meaning not yet computed. Later setters leave
-    /// the cached total unchanged, so set all fields before the first call here or to WriteTo.
+    /// The size is cached, with -1 meaning not yet computed. Setters and Add methods reset the
+    /// cache.
     /// </summary>
     public override int SerializedSize() {
         int size = memoizedSerializedSize;

@@ -39,6 +39,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddFriend(PBFriend value) {
 		Friend_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	
 	public scg::IList<PBFriend> FriendRequestList {
@@ -52,6 +53,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddFriendRequest(PBFriend value) {
 		FriendRequest_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	
 	public bool HasNewFriendCount {
@@ -63,6 +65,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetNewFriendCount(int value) {
 		hasNewFriendCount = true;
+		memoizedSerializedSize = -1;
 		NewFriendCount_ = value;
 	}
 	#endregion
@@ -71,8 +74,8 @@ namespace PAD.Core.Network {
     // 序列化检查
     private int memoizedSerializedSize = -1;
     /// <summary>
-    /// The size is computed once and cached, with -1 meaning not yet computed. Adding friends
-    /// afterwards does not update it.
+    /// The size is cached, with -1 meaning not yet computed. Setting a field or adding a friend
+    /// resets it.
     /// </summary>
     public override int SerializedSize() {
         int size = memoizedSerializedSize;

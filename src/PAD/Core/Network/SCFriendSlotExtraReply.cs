@@ -34,6 +34,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetSlotExtraCount(int value) {
 		hasSlotExtraCount = true;
+		memoizedSerializedSize = -1;
 		SlotExtraCount_ = value;
 	}
 	
@@ -46,6 +47,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetDecGemNum(int value) {
 		hasDecGemNum = true;
+		memoizedSerializedSize = -1;
 		DecGemNum_ = value;
 	}
 	#endregion
@@ -54,8 +56,8 @@ namespace PAD.Core.Network {
     // 序列化检查
     private int memoizedSerializedSize = -1;
     /// <summary>
-    /// The size is computed once and cached, with -1 meaning not yet computed. A setter called
-    /// after this does not change the cached size.
+    /// The size is cached, with -1 meaning not yet computed. A setter called after this resets
+    /// the cached size.
     /// </summary>
     public override int SerializedSize() {
         int size = memoizedSerializedSize;

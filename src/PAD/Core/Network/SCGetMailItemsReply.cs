@@ -31,6 +31,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddHero(PBHero value) {
 		hero_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	#endregion
 

@@ -37,6 +37,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetEvoHero(PBHero value) {
 		hasEvoHero = true;
+		memoizedSerializedSize = -1;
 		EvoHero_ = value ;
 	}
 	
@@ -51,6 +52,7 @@ namespace PAD.Core.Network {
 	}
 	public void AddRemoveHeroId(long value) {
 		RemoveHeroId_.Add(value);
+		memoizedSerializedSize = -1;
 	}
 	
 	public bool HasMoney {
@@ -62,6 +64,7 @@ namespace PAD.Core.Network {
 	}
 	public void SetMoney(int value) {
 		hasMoney = true;
+		memoizedSerializedSize = -1;
 		Money_ = value;
 	}
 	#endregion

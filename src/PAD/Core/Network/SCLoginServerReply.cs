@@ -373,7 +373,8 @@ namespace PAD.Core.Network {
 
     /// <summary>
     /// -1 means the size has not been computed yet, since any real size is zero or more. The first
-    /// result is kept and returned on later calls without recomputing.
+    /// result is kept and returned on later calls without recomputing, until a setter or Add
+    /// method resets it.
     /// </summary>
     private int memoizedSerializedSize = -1;
     public override int SerializedSize() {

@@ -22,6 +22,7 @@ namespace PAD.Core.Network {
     }
     public void AddHero(PBHero value) {
       Hero_.Add(value);
+      memoizedSerializedSize = -1;
     }
 
     public const int lotteryInfoFieldNumber = 2;
@@ -36,6 +37,7 @@ namespace PAD.Core.Network {
     }
     public void SetLotteryInfo(PBLotteryInfo value) {
       hasLotteryInfo = true;
+      memoizedSerializedSize = -1;
       lotteryInfo_ = value;
     }
 

@@ -35,6 +35,7 @@ namespace PAD.Core.Network
         public void AddShop(PBShop value)
         {
             shop_.Add(value);
+            memoizedSerializedSize = -1;
         }
 
         public const int timesFieldNumber = 2;
@@ -57,6 +58,7 @@ namespace PAD.Core.Network
         public void SetTimes(int value)
         {
             hasTimes = true;
+            memoizedSerializedSize = -1;
             times_ = value;
         }
 

@@ -30,6 +30,7 @@ namespace PAD.Core.Network
         public void SetPowerCurrent(int value)
         {
             hasPowerCurrent = true;
+            memoizedSerializedSize = -1;
             PowerCurrent_ = value;
         }
 
@@ -49,6 +50,7 @@ namespace PAD.Core.Network
         public void SetPowerTimeSec(int value)
         {
             hasPowerTimeSec = true;
+            memoizedSerializedSize = -1;
             PowerTimeSec_ = value;
         }
 
@@ -68,6 +70,7 @@ namespace PAD.Core.Network
         public void SetDecGemNum(int value)
         {
             hasDecGemNum = true;
+            memoizedSerializedSize = -1;
             DecGemNum_ = value;
         }
 
@@ -87,6 +90,7 @@ namespace PAD.Core.Network
         public void SetBuyPowerNumber(int value)
         {
             hasBuyPowerNumber = true;
+            memoizedSerializedSize = -1;
             BuyPowerNumber_ = value;
         }
 

@@ -32,6 +32,7 @@ namespace PAD.Core.Network
         public void SetMoney(int value)
         {
             hasMoney = true;
+            memoizedSerializedSize = -1;
             money_ = value;
         }
 
@@ -51,6 +52,7 @@ namespace PAD.Core.Network
         public void SetIMoney(int value)
         {
             hasIMoney = true;
+            memoizedSerializedSize = -1;
             iMoney_ = value;
         }
 
@@ -74,6 +76,7 @@ namespace PAD.Core.Network
         public void SetHreoId(long value)
         {
             hasHreoId = true;
+            memoizedSerializedSize = -1;
             hreoId_ = value;
         }
 
@@ -93,6 +96,7 @@ namespace PAD.Core.Network
         public void SetType(int value)
         {
             hasType = true;
+            memoizedSerializedSize = -1;
             type_ = value;
         }
 
@@ -112,6 +116,7 @@ namespace PAD.Core.Network
         public void SetHpGrowthRate(int value)
         {
             hasHpGrowthRate = true;
+            memoizedSerializedSize = -1;
             hpGrowthRate_ = value;
         }
 
@@ -131,6 +136,7 @@ namespace PAD.Core.Network
         public void SetAtGrowthRate(int value)
         {
             hasAtGrowthRate = true;
+            memoizedSerializedSize = -1;
             atGrowthRate_ = value;
         }
 
@@ -150,6 +156,7 @@ namespace PAD.Core.Network
         public void SetRcuGrowthRate(int value)
         {
             hasRcuGrowthRate = true;
+            memoizedSerializedSize = -1;
             rcuGrowthRate_ = value;
         }
 
@@ -169,6 +176,7 @@ namespace PAD.Core.Network
         public void SetStatu(int value)
         {
             hasStatu = true;
+            memoizedSerializedSize = -1;
             statu_ = value;
         }
 
@@ -188,6 +196,7 @@ namespace PAD.Core.Network
         public void SetTableId(int value)
         {
             hasTableId = true;
+            memoizedSerializedSize = -1;
             tableId_ = value;
         }
 
@@ -207,6 +216,7 @@ namespace PAD.Core.Network
         public void SetLevel(int value)
         {
             hasLevel = true;
+            memoizedSerializedSize = -1;
             Level_ = value;
         }
 
@@ -226,6 +236,7 @@ namespace PAD.Core.Network
         public void SetExp(int value)
         {
             hasExp = true;
+            memoizedSerializedSize = -1;
             Exp_ = value;
         }
 

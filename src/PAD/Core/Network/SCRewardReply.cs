@@ -33,6 +33,7 @@ namespace PAD.Core.Network
         public void SetId(int value)
         {
             hasId = true;
+            memoizedSerializedSize = -1;
             Id_ = value;
         }
 
@@ -52,6 +53,7 @@ namespace PAD.Core.Network
         public void SetIncrMoney(int value)
         {
             hasIncrMoney = true;
+            memoizedSerializedSize = -1;
             IncrMoney_ = value;
         }
 
@@ -71,6 +73,7 @@ namespace PAD.Core.Network
         public void SetIncrPoint(int value)
         {
             hasIncrPoint = true;
+            memoizedSerializedSize = -1;
             IncrPoint_ = value;
         }
 
@@ -90,6 +93,7 @@ namespace PAD.Core.Network
         public void SetIncrStone(int value)
         {
             hasIncrStone = true;
+            memoizedSerializedSize = -1;
             IncrStone_ = value;
         }
 
@@ -114,6 +118,7 @@ namespace PAD.Core.Network
         public void AddIncrHero(PBHero value)
         {
             IncrHero_.Add(value);
+            memoizedSerializedSize = -1;
         }
 
         private int memoizedSerializedSize = -1;

@@ -31,6 +31,7 @@ namespace PAD.Core.Network
         public void SetFriendId(long value)
         {
             hasFriendId = true;
+            memoizedSerializedSize = -1;
             FriendId_ = value;
         }
 
@@ -50,6 +51,7 @@ namespace PAD.Core.Network
         public void SetFriendName(string value)
         {
             hasFriendName = true;
+            memoizedSerializedSize = -1;
             FriendName_ = value;
         }
 
@@ -69,6 +71,7 @@ namespace PAD.Core.Network
         public void SetFriendNum(int value)
         {
             hasFriendNum = true;
+            memoizedSerializedSize = -1;
             FriendNum_ = value;
         }
 
@@ -88,6 +91,7 @@ namespace PAD.Core.Network
         public void SetFriendMaxNum(int value)
         {
             hasFriendMaxNum = true;
+            memoizedSerializedSize = -1;
             FriendMaxNum_ = value;
         }
 
@@ -107,6 +111,7 @@ namespace PAD.Core.Network
         public void SetFriendLevel(int value)
         {
             hasFriendLevel = true;
+            memoizedSerializedSize = -1;
             FriendLevel_ = value;
         }
 
@@ -130,6 +135,7 @@ namespace PAD.Core.Network
         public void SetHero(PBHero value)
         {
             hasHero = true;
+            memoizedSerializedSize = -1;
             Hero_ = value;
         }
 

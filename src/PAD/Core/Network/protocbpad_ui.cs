@@ -31,6 +31,7 @@ namespace PAD.Core.Network {
     
     public void SetId(long value) {
       hasId = true;
+      memoizedSerializedSize = -1;
       id_ = value;
     }
     
@@ -47,6 +48,7 @@ namespace PAD.Core.Network {
     
     public void SetType(int value) {
       hasType = true;
+      memoizedSerializedSize = -1;
       type_ = value;
     }
     
@@ -63,6 +65,7 @@ namespace PAD.Core.Network {
     
     public void SetPrice(int value) {
       hasPrice = true;
+      memoizedSerializedSize = -1;
       price_ = value;
     }
     
@@ -79,6 +82,7 @@ namespace PAD.Core.Network {
     
     public void SetState(int value) {
       hasState = true;
+      memoizedSerializedSize = -1;
       state_ = value;
     }
     
@@ -95,6 +99,7 @@ namespace PAD.Core.Network {
     
     public void SetSellerName(string value) {
       hasSellerName = true;
+      memoizedSerializedSize = -1;
       sellerName_ = value;
     }
     
@@ -111,6 +116,7 @@ namespace PAD.Core.Network {
     
     public void SetBuyerName(string value) {
       hasBuyerName = true;
+      memoizedSerializedSize = -1;
       buyerName_ = value;
     }
     
@@ -127,6 +133,7 @@ namespace PAD.Core.Network {
     
     public void SetBuyTime(int value) {
       hasBuyTime = true;
+      memoizedSerializedSize = -1;
       buyTime_ = value;
     }
     
@@ -143,6 +150,7 @@ namespace PAD.Core.Network {
     
     public void SetDueTime(int value) {
       hasDueTime = true;
+      memoizedSerializedSize = -1;
       dueTime_ = value;
     }
     
@@ -163,14 +171,14 @@ namespace PAD.Core.Network {
     
     public void SetHero(PBHero value) {
       hasHero = true;
+      memoizedSerializedSize = -1;
       hero_ = value;
     }
     #endregion
     
     /// <summary>
-    /// -1 means not yet computed. Nothing here resets the cache, so set every field before the
-    /// first call to SerializedSize or WriteTo. Otherwise the length a parent writes for this
-    /// message will not match the bytes.
+    /// -1 means not yet computed. Each setter resets the cache. A change inside the hero after
+    /// the size was taken is not seen, so the length a parent writes would not match the bytes.
     /// </summary>
     private int memoizedSerializedSize = -1;
     public override int SerializedSize() {
@@ -356,6 +364,7 @@ namespace PAD.Core.Network {
     
     public void SetId(int value) {
       hasId = true;
+      memoizedSerializedSize = -1;
       id_ = value;
     }
     
@@ -372,6 +381,7 @@ namespace PAD.Core.Network {
     
     public void SetCd(int value) {
       hasCd = true;
+      memoizedSerializedSize = -1;
       cd_ = value;
     }
     
@@ -388,6 +398,7 @@ namespace PAD.Core.Network {
     
     public void SetTime(int value) {
       hasTime = true;
+      memoizedSerializedSize = -1;
       time_ = value;
     }
     #endregion
@@ -487,6 +498,7 @@ namespace PAD.Core.Network {
     
     public void SetInstanceId(int value) {
       hasInstanceId = true;
+      memoizedSerializedSize = -1;
       InstanceId_ = value;
     }
     
@@ -503,6 +515,7 @@ namespace PAD.Core.Network {
     
     public void SetTimes(int value) {
       hasTimes = true;
+      memoizedSerializedSize = -1;
       Times_ = value;
     }
     #endregion
@@ -590,6 +603,7 @@ namespace PAD.Core.Network {
     
     public void SetInstanceId(int value) {
       hasInstanceId = true;
+      memoizedSerializedSize = -1;
       InstanceId_ = value;
     }
     
@@ -606,6 +620,7 @@ namespace PAD.Core.Network {
     
     public void SetTimes(int value) {
       hasTimes = true;
+      memoizedSerializedSize = -1;
       Times_ = value;
     }
     #endregion
@@ -694,6 +709,7 @@ namespace PAD.Core.Network {
     
     public void SetTeamId(int value) {
       hasTeamId = true;
+      memoizedSerializedSize = -1;
       TeamId_ = value;
     }
     
@@ -713,6 +729,7 @@ namespace PAD.Core.Network {
     }
     public void AddHeroId(long value) {
       HeroId_.Add(value); 
+      memoizedSerializedSize = -1;
     }
     #endregion
     
@@ -814,6 +831,7 @@ namespace PAD.Core.Network {
     
     public void SetId(long value) {
       hasId = true;
+      memoizedSerializedSize = -1;
       id_ = value;
     }
     
@@ -830,6 +848,7 @@ namespace PAD.Core.Network {
     
     public void SetName(string value) {
       hasName = true;
+      memoizedSerializedSize = -1;
       name_ = value;
     }
     
@@ -846,6 +865,7 @@ namespace PAD.Core.Network {
     
     public void SetLevel(int value) {
       hasLevel = true;
+      memoizedSerializedSize = -1;
       level_ = value;
     }
     
@@ -862,6 +882,7 @@ namespace PAD.Core.Network {
     
     public void SetFightCapacity(int value) {
       hasFightCapacity = true;
+      memoizedSerializedSize = -1;
       fightCapacity_ = value;
     }
     
@@ -878,6 +899,7 @@ namespace PAD.Core.Network {
     }
     public void AddHero(global::PAD.Core.Network.PBHero value) {
       hero_.Add(value); 
+      memoizedSerializedSize = -1;
     }
     #endregion
     

@@ -34,6 +34,7 @@ namespace PAD.Core.Network {
     
     public void SetFriend(PBFriend value) {
       hasFriend = true;
+      memoizedSerializedSize = -1;
       friend_ = value;
     }
     #endregion
@@ -117,6 +118,7 @@ namespace PAD.Core.Network {
     
     public void SetMoney(int value) {
       hasMoney = true;
+      memoizedSerializedSize = -1;
       money_ = value;
     }
     
@@ -133,6 +135,7 @@ namespace PAD.Core.Network {
     
     public void SetIMoney(int value) {
       hasIMoney = true;
+      memoizedSerializedSize = -1;
       iMoney_ = value;
     }
     
@@ -149,6 +152,7 @@ namespace PAD.Core.Network {
     
     public void SetPower(int value) {
       hasPower = true;
+      memoizedSerializedSize = -1;
       power_ = value;
     }
     
@@ -165,6 +169,7 @@ namespace PAD.Core.Network {
     }
     public void AddHero(global::PAD.Core.Network.PBHero value) {
       hero_.Add(value); 
+      memoizedSerializedSize = -1;
     }
     #endregion
     
@@ -284,6 +289,7 @@ namespace PAD.Core.Network {
     }
     public void AddActive(global::PAD.Core.Network.PBDailyActiveInfo value) {
       active_.Add(value); 
+      memoizedSerializedSize = -1;
     }
     #endregion
     
