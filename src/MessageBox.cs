@@ -112,290 +112,290 @@ public class MessageBox : MonoBehaviour
                 if (Game.DataPool.levelState == DataPool.LevelSate.Normal || Game.DataPool.levelState == DataPool.LevelSate.GodGuitar)
                 {
                     //发送战斗结果
-                    CSFinishInstanceRequest test = PacketDistributed.CreatePacket(MessageId.CSFinishInstanceRequest) as CSFinishInstanceRequest;
-                    test.InstanceId = Game.DataPool.Battle.InstanceId;
+                    CSFinishInstanceRequest request = PacketDistributed.CreatePacket(MessageId.CSFinishInstanceRequest) as CSFinishInstanceRequest;
+                    request.InstanceId = Game.DataPool.Battle.InstanceId;
                     // Result is 1 for a win and 0 otherwise.
-                    test.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() == true ? 1 : 0;
-                    test.DataIllegal = 0;
+                    request.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() ? 1 : 0;
+                    request.DataIllegal = 0;
                     // This index selects the sampled hero in m_HeroTeam. If it is out of range,
                     // the lookup below throws before Send, so no request goes out and the dialog
                     // stays open.
                     int PeopleAttackIndex = Battle.thisScript.GetBattleCore().GetCalculator().BattleDetectBodyNative.PeopleFirstAttackIndex_Naitve;
-                    test.SampleHeroIndex = PeopleAttackIndex;
-                    BattleHero testHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
+                    request.SampleHeroIndex = PeopleAttackIndex;
+                    BattleHero sampleHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
                     // The hero's own Index replaces the team slot written just above, so the
-                    // request carries testHero.Index.
-                    test.SampleHeroIndex = testHero.Index;
-                    test.BaseAttack = testHero.Data.BaseAttack;
-                    test.Level = testHero.Data.Level;
-                    test.AddAttack = testHero.Data.AddAttack;
-                    test.AtGrowthRate = testHero.Data.atGrowthRate;
-                    test.StarLevel = testHero.Data.StarLevel;
+                    // request carries sampleHero.Index.
+                    request.SampleHeroIndex = sampleHero.Index;
+                    request.BaseAttack = sampleHero.Data.BaseAttack;
+                    request.Level = sampleHero.Data.Level;
+                    request.AddAttack = sampleHero.Data.AddAttack;
+                    request.AtGrowthRate = sampleHero.Data.atGrowthRate;
+                    request.StarLevel = sampleHero.Data.StarLevel;
 
 
                     //队长技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count > 0)
                     {
-                        test.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
+                        request.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count; ++i)
                         {
-                            test.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
+                            request.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
                         }
                     }
                     else
                     {
-                        test.SampleSkillHeroIndex = -1;
+                        request.SampleSkillHeroIndex = -1;
                     }
                     //主动技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count > 0)
                     {
-                        test.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
+                        request.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count; ++i)
                         {
-                            test.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
+                            request.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
                         }
                         // ActiveSkillCost is assigned only when active skill parameters exist.
                         // Otherwise the request keeps its default value.
-                        test.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
+                        request.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
                     }
                     else
                     {
-                        test.ActiveSkillHeroIndex = -1;
+                        request.ActiveSkillHeroIndex = -1;
                     }
                     // The dialog is hidden and the type reset right after this send, without
                     // waiting for a reply.
-                    Game.Network.Send(test);
+                    Game.Network.Send(request);
                 }
                 else if (Game.DataPool.levelState == DataPool.LevelSate.Fuben)
                 {
                     // The hero instance request takes fightHeroId, not Battle.InstanceId.
-                    CSFinishHeroInstanceRequest test = PacketDistributed.CreatePacket(MessageId.CSFinishHeroInstanceRequest) as CSFinishHeroInstanceRequest;
-                    test.InstanceId = Game.DataPool.fightHeroId;
-                    test.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() == true ? 1 : 0; 
-                    test.DataIllegal = 0;
+                    CSFinishHeroInstanceRequest request = PacketDistributed.CreatePacket(MessageId.CSFinishHeroInstanceRequest) as CSFinishHeroInstanceRequest;
+                    request.InstanceId = Game.DataPool.fightHeroId;
+                    request.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() ? 1 : 0; 
+                    request.DataIllegal = 0;
                     
                     
                     int PeopleAttackIndex = Battle.thisScript.GetBattleCore().GetCalculator().BattleDetectBodyNative.PeopleFirstAttackIndex_Naitve;
-                    test.SampleHeroIndex = PeopleAttackIndex;
-                    BattleHero testHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
-                    test.SampleHeroIndex = testHero.Index;
-                    test.BaseAttack = testHero.Data.BaseAttack;
-                    test.Level = testHero.Data.Level;
-                    test.AddAttack = testHero.Data.AddAttack;
-                    test.AtGrowthRate = testHero.Data.atGrowthRate;
-                    test.StarLevel = testHero.Data.StarLevel;
+                    request.SampleHeroIndex = PeopleAttackIndex;
+                    BattleHero sampleHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
+                    request.SampleHeroIndex = sampleHero.Index;
+                    request.BaseAttack = sampleHero.Data.BaseAttack;
+                    request.Level = sampleHero.Data.Level;
+                    request.AddAttack = sampleHero.Data.AddAttack;
+                    request.AtGrowthRate = sampleHero.Data.atGrowthRate;
+                    request.StarLevel = sampleHero.Data.StarLevel;
                     //队长技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count > 0)
                     {
-                        test.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
+                        request.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count; ++i)
                         {
-                            test.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
+                            request.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
                         }
                     }
                     else
                     {
-                        test.SampleSkillHeroIndex = -1;
+                        request.SampleSkillHeroIndex = -1;
                     }
                     //主动技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count > 0)
                     {
-                        test.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
+                        request.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count; ++i)
                         {
-                            test.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
+                            request.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
                         }
-                        test.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
+                        request.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
                     }
                     else
                     {
-                        test.ActiveSkillHeroIndex = -1;
+                        request.ActiveSkillHeroIndex = -1;
                     }
-                    Game.Network.Send(test);
+                    Game.Network.Send(request);
                 }
                 else if (Game.DataPool.levelState == DataPool.LevelSate.XunBao)
                 {
                     //发送战斗结果
-                    CSFinishStorehouseInstanceRequest test = PacketDistributed.CreatePacket(MessageId.CSFinishStorehouseInstanceRequest) as CSFinishStorehouseInstanceRequest;
-                    test.InstanceId = Game.DataPool.Battle.InstanceId;
-                    test.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() == true ? 1 : 0;
-                    Debuger.Log("战斗状态传给服务器的是 -" + test.Result);
-                    test.DataIllegal = 0;
+                    CSFinishStorehouseInstanceRequest request = PacketDistributed.CreatePacket(MessageId.CSFinishStorehouseInstanceRequest) as CSFinishStorehouseInstanceRequest;
+                    request.InstanceId = Game.DataPool.Battle.InstanceId;
+                    request.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() ? 1 : 0;
+                    Debuger.Log("战斗状态传给服务器的是 -" + request.Result);
+                    request.DataIllegal = 0;
                     int PeopleAttackIndex = Battle.thisScript.GetBattleCore().GetCalculator().BattleDetectBodyNative.PeopleFirstAttackIndex_Naitve;
-                    test.SampleHeroIndex = PeopleAttackIndex;
-                    BattleHero testHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
-                    test.SampleHeroIndex = testHero.Index;
-                    test.BaseAttack = testHero.Data.BaseAttack;
-                    test.Level = testHero.Data.Level;
-                    test.AddAttack = testHero.Data.AddAttack;
-                    test.AtGrowthRate = testHero.Data.atGrowthRate;
-                    test.StarLevel = testHero.Data.StarLevel;
+                    request.SampleHeroIndex = PeopleAttackIndex;
+                    BattleHero sampleHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
+                    request.SampleHeroIndex = sampleHero.Index;
+                    request.BaseAttack = sampleHero.Data.BaseAttack;
+                    request.Level = sampleHero.Data.Level;
+                    request.AddAttack = sampleHero.Data.AddAttack;
+                    request.AtGrowthRate = sampleHero.Data.atGrowthRate;
+                    request.StarLevel = sampleHero.Data.StarLevel;
                     //队长技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count > 0)
                     {
-                        test.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
+                        request.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count; ++i)
                         {
-                            test.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
+                            request.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
                         }
                     }
                     else
                     {
-                        test.SampleSkillHeroIndex = -1;
+                        request.SampleSkillHeroIndex = -1;
                     }
                     //主动技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count > 0)
                     {
-                        test.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
+                        request.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count; ++i)
                         {
-                            test.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
+                            request.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
                         }
-                        test.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
+                        request.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
                     }
                     else
                     {
-                        test.ActiveSkillHeroIndex = -1;
+                        request.ActiveSkillHeroIndex = -1;
                     }
-                    Game.Network.Send(test);
+                    Game.Network.Send(request);
                 }
                 else if (Game.DataPool.levelState == DataPool.LevelSate.ShiLian)
                 {
                     //发送战斗结果
-                    CSFinishInstanceRequest test = PacketDistributed.CreatePacket(MessageId.CSFinishInstanceRequest) as CSFinishInstanceRequest;
+                    CSFinishInstanceRequest request = PacketDistributed.CreatePacket(MessageId.CSFinishInstanceRequest) as CSFinishInstanceRequest;
                     // ShiLian uses the same request type as Normal but takes its id from
                     // shilianId.
-                    test.InstanceId = Game.DataPool.shilianId;
-                    test.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() == true ? 1 : 0;
-                    test.DataIllegal = 0;
+                    request.InstanceId = Game.DataPool.shilianId;
+                    request.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() ? 1 : 0;
+                    request.DataIllegal = 0;
                     int PeopleAttackIndex = Battle.thisScript.GetBattleCore().GetCalculator().BattleDetectBodyNative.PeopleFirstAttackIndex_Naitve;
-                    test.SampleHeroIndex = PeopleAttackIndex;
-                    BattleHero testHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
-                    test.SampleHeroIndex = testHero.Index;
-                    test.BaseAttack = testHero.Data.BaseAttack;
-                    test.Level = testHero.Data.Level;
-                    test.AddAttack = testHero.Data.AddAttack;
-                    test.AtGrowthRate = testHero.Data.atGrowthRate;
-                    test.StarLevel = testHero.Data.StarLevel;
+                    request.SampleHeroIndex = PeopleAttackIndex;
+                    BattleHero sampleHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
+                    request.SampleHeroIndex = sampleHero.Index;
+                    request.BaseAttack = sampleHero.Data.BaseAttack;
+                    request.Level = sampleHero.Data.Level;
+                    request.AddAttack = sampleHero.Data.AddAttack;
+                    request.AtGrowthRate = sampleHero.Data.atGrowthRate;
+                    request.StarLevel = sampleHero.Data.StarLevel;
                     //队长技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count > 0)
                     {
-                        test.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
+                        request.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count; ++i)
                         {
-                            test.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
+                            request.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
                         }
                     }
                     else
                     {
-                        test.SampleSkillHeroIndex = -1;
+                        request.SampleSkillHeroIndex = -1;
                     }
                     //主动技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count > 0)
                     {
-                        test.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
+                        request.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count; ++i)
                         {
-                            test.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
+                            request.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
                         }
-                        test.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
+                        request.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
                     }
                     else
                     {
-                        test.ActiveSkillHeroIndex = -1;
+                        request.ActiveSkillHeroIndex = -1;
                     }
-                    Game.Network.Send(test);
+                    Game.Network.Send(request);
                 }
                 else if (Game.DataPool.levelState == DataPool.LevelSate.LimitZone)
                 {
                     //发送战斗结果
-                    CSFinishInstanceRequest test = PacketDistributed.CreatePacket(MessageId.CSFinishInstanceRequest) as CSFinishInstanceRequest;
-                    test.InstanceId = Game.DataPool.Battle.InstanceId;
-                    test.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() == true ? 1 : 0;
-                    test.DataIllegal = 0;
+                    CSFinishInstanceRequest request = PacketDistributed.CreatePacket(MessageId.CSFinishInstanceRequest) as CSFinishInstanceRequest;
+                    request.InstanceId = Game.DataPool.Battle.InstanceId;
+                    request.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() ? 1 : 0;
+                    request.DataIllegal = 0;
                     int PeopleAttackIndex = Battle.thisScript.GetBattleCore().GetCalculator().BattleDetectBodyNative.PeopleFirstAttackIndex_Naitve;
-                    test.SampleHeroIndex = PeopleAttackIndex;
-                    BattleHero testHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
-                    test.SampleHeroIndex = testHero.Index;
-                    test.BaseAttack = testHero.Data.BaseAttack;
-                    test.Level = testHero.Data.Level;
-                    test.AddAttack = testHero.Data.AddAttack;
-                    test.AtGrowthRate = testHero.Data.atGrowthRate;
-                    test.StarLevel = testHero.Data.StarLevel;
+                    request.SampleHeroIndex = PeopleAttackIndex;
+                    BattleHero sampleHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
+                    request.SampleHeroIndex = sampleHero.Index;
+                    request.BaseAttack = sampleHero.Data.BaseAttack;
+                    request.Level = sampleHero.Data.Level;
+                    request.AddAttack = sampleHero.Data.AddAttack;
+                    request.AtGrowthRate = sampleHero.Data.atGrowthRate;
+                    request.StarLevel = sampleHero.Data.StarLevel;
                     //队长技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count > 0)
                     {
-                        test.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
+                        request.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count; ++i)
                         {
-                            test.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
+                            request.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
                         }
                     }
                     else
                     {
-                        test.SampleSkillHeroIndex = -1;
+                        request.SampleSkillHeroIndex = -1;
                     }
                     //主动技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count > 0)
                     {
-                        test.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
+                        request.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count; ++i)
                         {
-                            test.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
+                            request.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
                         }
-                        test.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
+                        request.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
                     }
                     else
                     {
-                        test.ActiveSkillHeroIndex = -1;
+                        request.ActiveSkillHeroIndex = -1;
                     }
-                    Game.Network.Send(test);
+                    Game.Network.Send(request);
                 }
                 else
                 {
                     // This branch catches every levelState not listed above, so any new state
                     // added later sends an event instance request.
-                    CSFinishEventInstanceRequest test = PacketDistributed.CreatePacket(MessageId.CSFinishEventInstanceRequest) as CSFinishEventInstanceRequest;
-                    test.InstanceId = Game.DataPool.Battle.InstanceId;
-                    test.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() == true ? 1 : 0;
-                    test.DataIllegal = 0;
+                    CSFinishEventInstanceRequest request = PacketDistributed.CreatePacket(MessageId.CSFinishEventInstanceRequest) as CSFinishEventInstanceRequest;
+                    request.InstanceId = Game.DataPool.Battle.InstanceId;
+                    request.Result = Battle.thisScript.GetBattleCore().GetCalculator().GetGameWin() ? 1 : 0;
+                    request.DataIllegal = 0;
                     int PeopleAttackIndex = Battle.thisScript.GetBattleCore().GetCalculator().BattleDetectBodyNative.PeopleFirstAttackIndex_Naitve;
-                    test.SampleHeroIndex = PeopleAttackIndex;
-                    BattleHero testHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
-                    test.SampleHeroIndex = testHero.Index;
-                    test.BaseAttack = testHero.Data.BaseAttack;
-                    test.Level = testHero.Data.Level;
-                    test.AddAttack = testHero.Data.AddAttack;
-                    test.AtGrowthRate = testHero.Data.atGrowthRate;
-                    test.StarLevel = testHero.Data.StarLevel;
+                    request.SampleHeroIndex = PeopleAttackIndex;
+                    BattleHero sampleHero = Battle.thisScript.GetBattleCore().GetCalculator().m_HeroTeam[PeopleAttackIndex];
+                    request.SampleHeroIndex = sampleHero.Index;
+                    request.BaseAttack = sampleHero.Data.BaseAttack;
+                    request.Level = sampleHero.Data.Level;
+                    request.AddAttack = sampleHero.Data.AddAttack;
+                    request.AtGrowthRate = sampleHero.Data.atGrowthRate;
+                    request.StarLevel = sampleHero.Data.StarLevel;
                     //队长技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count > 0)
                     {
-                        test.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
+                        request.SampleSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params.Count; ++i)
                         {
-                            test.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
+                            request.AddSkillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic25Params[i]);
                         }
                     }
                     else
                     {
-                        test.SampleSkillHeroIndex = -1;
+                        request.SampleSkillHeroIndex = -1;
                     }
                     //主动技能参数
                     if (Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count > 0)
                     {
-                        test.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
+                        request.ActiveSkillHeroIndex = Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1;
                         for (int i = 0; i < Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params.Count; ++i)
                         {
-                            test.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
+                            request.AddActiveskillParam(Battle.thisScript.GetBattleCore().GetCalculator().LskillLogic1Params[i]);
                         }
-                        test.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
+                        request.ActiveSkillCost = Battle.thisScript.GetBattleCore().GetCalculator().LskillCostLogic1;
                     }
                     else
                     {
-                        test.ActiveSkillHeroIndex = -1;
+                        request.ActiveSkillHeroIndex = -1;
                     }
-                    Game.Network.Send(test);
+                    Game.Network.Send(request);
                 }
                 
                 break;

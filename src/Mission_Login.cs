@@ -210,8 +210,8 @@ public class Mission_Login : MissionBase
                 // The row name is "Login_Item" followed by the Id. Go strips the first ten
                 // characters and OnClickHead removes the prefix to get the Id back, so this format
                 // has to stay in step with both.
-                tmp.name = ("Login_Item" + tempActive[j].Id).ToString();
-                tmp.transform.FindChild("Lbl_Word").GetComponent<UILabel>().text = Game.Globalization.ParseString("${UI_ACTIVECLEAR_INDEX}") + (int)(tempActive[j].Id - 900000) + Game.Globalization.ParseString("${UI_ACTIVECLEAR_DAY}");
+                tmp.name = "Login_Item" + tempActive[j].Id;
+                tmp.transform.FindChild("Lbl_Word").GetComponent<UILabel>().text = Game.Globalization.ParseString("${UI_ACTIVECLEAR_INDEX}") + (tempActive[j].Id - 900000) + Game.Globalization.ParseString("${UI_ACTIVECLEAR_DAY}");
                 tmp.transform.FindChild("Awards/Award0/Label").GetComponent<UILabel>().text = tempActive[j].Money + Game.Globalization.ParseString("${UI_ACTIVECLEAR_GOLD}");
                 tmp.transform.FindChild("Awards/Award1/Label").GetComponent<UILabel>().text = tempActive[j].Point + Game.Globalization.ParseString("${UI_FRIENDPOINT_POINT}");
                 tmp.transform.FindChild("Awards/Award2/Label").GetComponent<UILabel>().text = tempActive[j].Stone + Game.Globalization.ParseString("${UI_ACTIVECLEAR_GEM}");
@@ -244,13 +244,13 @@ public class Mission_Login : MissionBase
                     tmp.transform.FindChild("Awards/Award2").gameObject.SetActive(false);
                 }
                 // A HeroId of -1 means the row has no character prize.
-                if ((int)tempActive[j].HeroId != -1)
+                if (tempActive[j].HeroId != -1)
                 {
                     tmp.transform.FindChild("Awards/Award3").gameObject.SetActive(true);
-                    Game.Resource.SetHeadTexture(tmp.transform.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), (int)tempActive[j].HeroId);
-                    tmp.transform.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById((int)tempActive[j].HeroId).Property);
-                    tmp.transform.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack((int)tempActive[j].HeroId, true);
-                    tmp.transform.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString((string)Game.DataTable.GetPetAttrById((int)tempActive[j].HeroId).MonsterName);
+                    Game.Resource.SetHeadTexture(tmp.transform.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), tempActive[j].HeroId);
+                    tmp.transform.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById(tempActive[j].HeroId).Property);
+                    tmp.transform.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack(tempActive[j].HeroId, true);
+                    tmp.transform.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString(Game.DataTable.GetPetAttrById(tempActive[j].HeroId).MonsterName);
                     tmp.transform.FindChild("Awards/Award3").gameObject.transform.localPosition = EveryAwardPos[index2];
                 }
                 else
@@ -351,9 +351,9 @@ public class Mission_Login : MissionBase
                 tmp.transform.parent = m_ListGrid.gameObject.transform;
                 tmp.transform.localScale = new Vector3(1, 1, 1);
                 tmp.transform.localPosition = new Vector3(0, 0, 0);
-                tmp.name = ("Login_Item" + tempActive[j].Id).ToString();
+                tmp.name = "Login_Item" + tempActive[j].Id;
                 // Week two labels count from 1, since 900008 - 900007 = 1.
-                tmp.transform.FindChild("Lbl_Word").GetComponent<UILabel>().text = Game.Globalization.ParseString("${UI_ACTIVECLEAR_INDEX}") + (int)(tempActive[j].Id - 900007) + Game.Globalization.ParseString("${UI_ACTIVECLEAR_DAY}");
+                tmp.transform.FindChild("Lbl_Word").GetComponent<UILabel>().text = Game.Globalization.ParseString("${UI_ACTIVECLEAR_INDEX}") + (tempActive[j].Id - 900007) + Game.Globalization.ParseString("${UI_ACTIVECLEAR_DAY}");
                 tmp.transform.FindChild("Awards/Award0/Label").GetComponent<UILabel>().text = tempActive[j].Money + Game.Globalization.ParseString("${UI_ACTIVECLEAR_GOLD}");
                 tmp.transform.FindChild("Awards/Award1/Label").GetComponent<UILabel>().text = tempActive[j].Point + Game.Globalization.ParseString("${UI_FRIENDPOINT_POINT}");
                 tmp.transform.FindChild("Awards/Award2/Label").GetComponent<UILabel>().text = tempActive[j].Stone + Game.Globalization.ParseString("${UI_ACTIVECLEAR_GEM}");
@@ -384,13 +384,13 @@ public class Mission_Login : MissionBase
                 {
                     tmp.transform.FindChild("Awards/Award2").gameObject.SetActive(false);
                 }
-                if ((int)tempActive[j].HeroId != -1)
+                if (tempActive[j].HeroId != -1)
                 {
                     tmp.transform.FindChild("Awards/Award3").gameObject.SetActive(true);
-                    Game.Resource.SetHeadTexture(tmp.transform.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), (int)tempActive[j].HeroId);
-                    tmp.transform.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById((int)tempActive[j].HeroId).Property);
-                    tmp.transform.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack((int)tempActive[j].HeroId, true);
-                    tmp.transform.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString((string)Game.DataTable.GetPetAttrById((int)tempActive[j].HeroId).MonsterName);
+                    Game.Resource.SetHeadTexture(tmp.transform.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), tempActive[j].HeroId);
+                    tmp.transform.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById(tempActive[j].HeroId).Property);
+                    tmp.transform.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack(tempActive[j].HeroId, true);
+                    tmp.transform.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString(Game.DataTable.GetPetAttrById(tempActive[j].HeroId).MonsterName);
                     tmp.transform.FindChild("Awards/Award3").gameObject.transform.localPosition = EveryAwardPos[index2];
                 }
                 else
@@ -500,8 +500,8 @@ public class Mission_Login : MissionBase
                 tmp.transform.parent = m_ListGrid.gameObject.transform;
                 tmp.transform.localScale = new Vector3(1, 1, 1);
                 tmp.transform.localPosition = new Vector3(0, 0, 0);
-                tmp.name = ("Login_Item" + tempActive[j].Id).ToString();
-                tmp.transform.FindChild("Lbl_Word").GetComponent<UILabel>().text = Game.Globalization.ParseString("${UI_ACTIVECLEAR_INDEX}") + (int)(tempActive[j].Id - 900007) + Game.Globalization.ParseString("${UI_ACTIVECLEAR_DAY}");
+                tmp.name = "Login_Item" + tempActive[j].Id;
+                tmp.transform.FindChild("Lbl_Word").GetComponent<UILabel>().text = Game.Globalization.ParseString("${UI_ACTIVECLEAR_INDEX}") + (tempActive[j].Id - 900007) + Game.Globalization.ParseString("${UI_ACTIVECLEAR_DAY}");
                 tmp.transform.FindChild("Awards/Award0/Label").GetComponent<UILabel>().text = tempActive[j].Money + Game.Globalization.ParseString("${UI_ACTIVECLEAR_GOLD}");
                 tmp.transform.FindChild("Awards/Award1/Label").GetComponent<UILabel>().text = tempActive[j].Point + Game.Globalization.ParseString("${UI_FRIENDPOINT_POINT}");
                 tmp.transform.FindChild("Awards/Award2/Label").GetComponent<UILabel>().text = tempActive[j].Stone + Game.Globalization.ParseString("${UI_ACTIVECLEAR_GEM}");
@@ -532,13 +532,13 @@ public class Mission_Login : MissionBase
                 {
                     tmp.transform.FindChild("Awards/Award2").gameObject.SetActive(false);
                 }
-                if ((int)tempActive[j].HeroId != -1)
+                if (tempActive[j].HeroId != -1)
                 {
                     tmp.transform.FindChild("Awards/Award3").gameObject.SetActive(true);
-                    Game.Resource.SetHeadTexture(tmp.transform.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), (int)tempActive[j].HeroId);
-                    tmp.transform.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById((int)tempActive[j].HeroId).Property);
-                    tmp.transform.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack((int)tempActive[j].HeroId, true);
-                    tmp.transform.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString((string)Game.DataTable.GetPetAttrById((int)tempActive[j].HeroId).MonsterName);
+                    Game.Resource.SetHeadTexture(tmp.transform.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), tempActive[j].HeroId);
+                    tmp.transform.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById(tempActive[j].HeroId).Property);
+                    tmp.transform.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack(tempActive[j].HeroId, true);
+                    tmp.transform.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString(Game.DataTable.GetPetAttrById(tempActive[j].HeroId).MonsterName);
                     tmp.transform.FindChild("Awards/Award3").gameObject.transform.localPosition = EveryAwardPos[index2];
                 }
                 else
@@ -632,17 +632,17 @@ public class Mission_Login : MissionBase
         }
         // Kinds with no amount are hidden after positioning, so their labels from an earlier
         // preview stay set but are not shown.
-        m_NextAwardTips.FindChild("Awards/Award0").gameObject.SetActive((ActiveData.Money > 0) ? true : false);
-        m_NextAwardTips.FindChild("Awards/Award1").gameObject.SetActive((ActiveData.Point > 0) ? true : false);
-        m_NextAwardTips.FindChild("Awards/Award2").gameObject.SetActive((ActiveData.Stone > 0) ? true : false);
-        if ((int)ActiveData.HeroId != -1)
+        m_NextAwardTips.FindChild("Awards/Award0").gameObject.SetActive(ActiveData.Money > 0);
+        m_NextAwardTips.FindChild("Awards/Award1").gameObject.SetActive(ActiveData.Point > 0);
+        m_NextAwardTips.FindChild("Awards/Award2").gameObject.SetActive(ActiveData.Stone > 0);
+        if (ActiveData.HeroId != -1)
         {
             m_NextAwardTips.FindChild("Awards/Award3").gameObject.SetActive(true);
             m_NextAwardTips.FindChild("Awards/Award3").gameObject.transform.localPosition = EveryNextAwardPos[index];
-            Game.Resource.SetHeadTexture(m_NextAwardTips.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), (int)ActiveData.HeroId);
-            m_NextAwardTips.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById((int)ActiveData.HeroId).Property);
-            m_NextAwardTips.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack((int)ActiveData.HeroId, true);
-            m_NextAwardTips.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString((string)Game.DataTable.GetPetAttrById((int)ActiveData.HeroId).MonsterName);
+            Game.Resource.SetHeadTexture(m_NextAwardTips.FindChild("Awards/Award3/Sp").GetComponent<UITexture>(), ActiveData.HeroId);
+            m_NextAwardTips.FindChild("Awards/Award3/Sprite_Property").GetComponent<UISprite>().spriteName = GameUtility.GetCharacterPropertySprite((CharacterProperty)Game.DataTable.GetPetAttrById(ActiveData.HeroId).Property);
+            m_NextAwardTips.FindChild("Awards/Award3/Sprite_XiYou").GetComponent<UITexture>().mainTexture = Game.Resource.getHeadXiYouTextureBack(ActiveData.HeroId, true);
+            m_NextAwardTips.FindChild("Awards/Award3/Label").GetComponent<UILabel>().text = Game.Globalization.ParseString(Game.DataTable.GetPetAttrById(ActiveData.HeroId).MonsterName);
         }
         else
         {
@@ -721,7 +721,7 @@ public class Mission_Login : MissionBase
     {
         // The clicked object is Awards/Award3, and two parents up is the row, whose name carries
         // the Id after "Login_Item". The parameter hides Component.gameObject inside this method.
-        string activeId = (((Transform)gameObject.transform.parent.parent).gameObject).name.Replace("Login_Item", string.Empty);
+        string activeId = gameObject.transform.parent.parent.gameObject.name.Replace("Login_Item", string.Empty);
         Debuger.Log(activeId);
         Active ActiveData = new Active();
         ActiveData.Id = int.Parse(activeId);
