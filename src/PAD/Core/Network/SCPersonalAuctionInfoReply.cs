@@ -70,57 +70,46 @@ namespace PAD.Core.Network
 
         public override int SerializedSize()
         {
-            int num = this.memoizedSerializedSize;
-            bool flag = num != -1;
+            int size = this.memoizedSerializedSize;
             int result;
-            if (flag)
+            if (size != -1)
             {
-                result = num;
+                result = size;
             }
             else
             {
-                num = 0;
-                using (IEnumerator<PBShop> enumerator = this.shopList.GetEnumerator())
+                size = 0;
+                foreach (PBShop current in this.shopList)
                 {
-                    while (enumerator.MoveNext())
-                    {
-                        PBShop current = enumerator.Current;
-                        // Each shop costs a tag byte, a varint length prefix and its body. A
-                        // 200-byte shop adds 1 + 2 + 200 = 203 bytes.
-                        num += CodedOutputStream.ComputeTagSize(1)
-                         + CodedOutputStream.ComputeRawVarint32Size((uint)current.SerializedSize())
-                             + current.SerializedSize();
-                    }
+                    // Each shop costs a tag byte, a varint length prefix and its body. A
+                    // 200-byte shop adds 1 + 2 + 200 = 203 bytes.
+                    size += CodedOutputStream.ComputeTagSize(1)
+                     + CodedOutputStream.ComputeRawVarint32Size((uint)current.SerializedSize())
+                         + current.SerializedSize();
                 }
-                bool hasTimes = this.HasTimes;
-                if (hasTimes)
+                if (this.HasTimes)
                 {
                     // This is one tag byte plus a varint. Times 300 adds 1 + 2 = 3 bytes, while
                     // any negative value takes a 10-byte varint and adds 11.
-                    num += CodedOutputStream.ComputeInt32Size(2, this.Times);
+                    size += CodedOutputStream.ComputeInt32Size(2, this.Times);
                 }
-                this.memoizedSerializedSize = num;
-                result = num;
+                this.memoizedSerializedSize = size;
+                result = size;
             }
             return result;
         }
 
         public override void WriteTo(CodedOutputStream output)
         {
-            int num = this.SerializedSize();
+            int size = this.SerializedSize();
             // Shops are written before Times, the same order the size sum counts them in.
-            using (IEnumerator<PBShop> enumerator = this.shopList.GetEnumerator())
+            foreach (PBShop current in this.shopList)
             {
-                while (enumerator.MoveNext())
-                {
-                    PBShop current = enumerator.Current;
-                    output.WriteTag(1, WireFormat.WireType.LengthDelimited);
-                    output.WriteRawVarint32((uint)current.SerializedSize());
-                    current.WriteTo(output);
-                }
+                output.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                output.WriteRawVarint32((uint)current.SerializedSize());
+                current.WriteTo(output);
             }
-            bool hasTimes = this.HasTimes;
-            if (hasTimes)
+            if (this.HasTimes)
             {
                 output.WriteInt32(2, this.Times);
             }
@@ -133,16 +122,16 @@ namespace PAD.Core.Network
             {
                 // A tag is the field number times 8 plus the wire type, and 0 marks the end of
                 // input.
-                uint num = input.ReadTag();
-                if (num == 0u)
+                uint tag = input.ReadTag();
+                if (tag == 0u)
                 {
                     break;
                 }
                 // 10 is field 1 as length-delimited (1*8+2), and 16 is field 2 as a varint
                 // (2*8+0).
-                if (num != 10u)
+                if (tag != 10u)
                 {
-                    if (num == 16u)
+                    if (tag == 16u)
                     {
                         // If Times arrives more than once, the last value read wins.
                         result.Times = input.ReadInt32();
@@ -154,11 +143,11 @@ namespace PAD.Core.Network
                 }
                 else
                 {
-                    PBShop value2 = new PBShop();
-                    input.ReadMessage(value2);
+                    PBShop value = new PBShop();
+                    input.ReadMessage(value);
                     // Shops are appended, so merging into a reply that already holds shops keeps
                     // the old ones.
-                    result.AddShop(value2);
+                    result.AddShop(value);
                 }
             }
             return result;
@@ -168,25 +157,19 @@ namespace PAD.Core.Network
         /// </summary>
         public override bool IsInitialized()
         {
-            bool flag = !this.hasTimes;
             bool result;
-            if (flag)
+            if (!this.hasTimes)
             {
                 result = false;
             }
             else
             {
-                using (IEnumerator<PBShop> enumerator = this.shopList.GetEnumerator())
+                foreach (PBShop current in this.shopList)
                 {
-                    while (enumerator.MoveNext())
+                    if (!current.IsInitialized())
                     {
-                        PBShop current = enumerator.Current;
-                        bool flag2 = !current.IsInitialized();
-                        if (flag2)
-                        {
-                            result = false;
-                            return result;
-                        }
+                        result = false;
+                        return result;
                     }
                 }
                 result = true;

@@ -102,67 +102,58 @@ namespace PAD.Core.Network
 
         public override int SerializedSize()
         {
-            int num = this.memoizedSerializedSize;
-            bool flag = num != -1;
+            int size = this.memoizedSerializedSize;
             int result;
-            if (flag)
+            if (size != -1)
             {
-                result = num;
+                result = size;
             }
             else
             {
-                num = 0;
-                bool hasPowerCurrent = this.HasPowerCurrent;
-                if (hasPowerCurrent)
+                size = 0;
+                if (this.HasPowerCurrent)
                 {
                     // Each field costs one tag byte plus its varint. PowerCurrent 120 adds 2
                     // bytes, 300 adds 3, and any negative value adds 11 because negatives take a
                     // 10-byte varint.
-                    num += CodedOutputStream.ComputeInt32Size(1, this.PowerCurrent);
+                    size += CodedOutputStream.ComputeInt32Size(1, this.PowerCurrent);
                 }
-                bool hasPowerTimeSec = this.HasPowerTimeSec;
-                if (hasPowerTimeSec)
+                if (this.HasPowerTimeSec)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(2, this.PowerTimeSec);
+                    size += CodedOutputStream.ComputeInt32Size(2, this.PowerTimeSec);
                 }
-                bool hasDecGemNum = this.HasDecGemNum;
-                if (hasDecGemNum)
+                if (this.HasDecGemNum)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(3, this.DecGemNum);
+                    size += CodedOutputStream.ComputeInt32Size(3, this.DecGemNum);
                 }
-                bool hasBuyPowerNumber = this.HasBuyPowerNumber;
-                if (hasBuyPowerNumber)
+                if (this.HasBuyPowerNumber)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(4, this.BuyPowerNumber);
+                    size += CodedOutputStream.ComputeInt32Size(4, this.BuyPowerNumber);
                 }
-                this.memoizedSerializedSize = num;
-                result = num;
+                this.memoizedSerializedSize = size;
+                result = size;
             }
             return result;
         }
 
         public override void WriteTo(CodedOutputStream output)
         {
-            int num = this.SerializedSize();
+            int size = this.SerializedSize();
             // Fields go out in field-number order from 1 to 4, which matches the order
             // SerializedSize counts them in.
-            bool hasPowerCurrent = this.HasPowerCurrent;
-            if (hasPowerCurrent)
+            if (this.HasPowerCurrent)
             {
                 output.WriteInt32(1, this.PowerCurrent);
             }
-            bool hasPowerTimeSec = this.HasPowerTimeSec;
-            if (hasPowerTimeSec)
+            if (this.HasPowerTimeSec)
             {
                 output.WriteInt32(2, this.PowerTimeSec);
             }
-            bool hasDecGemNum = this.HasDecGemNum;
-            if (hasDecGemNum)
+            if (this.HasDecGemNum)
             {
                 output.WriteInt32(3, this.DecGemNum);
             }
-            bool hasBuyPowerNumber = this.HasBuyPowerNumber;
-            if (hasBuyPowerNumber)
+            if (this.HasBuyPowerNumber)
             {
                 output.WriteInt32(4, this.BuyPowerNumber);
             }
@@ -175,19 +166,19 @@ namespace PAD.Core.Network
             {
                 // These fields are all varints, so their tags are 8, 16, 24 and 32 for fields 1 to
                 // 4 (field * 8 + 0).
-                uint num = input.ReadTag();
-                if (num == 0u)
+                uint tag = input.ReadTag();
+                if (tag == 0u)
                 {
                     break;
                 }
                 // If a field appears more than once, the last value read wins.
-                if (num != 8u)
+                if (tag != 8u)
                 {
-                    if (num != 16u)
+                    if (tag != 16u)
                     {
-                        if (num != 24u)
+                        if (tag != 24u)
                         {
-                            if (num == 32u)
+                            if (tag == 32u)
                             {
                                 result.BuyPowerNumber = input.ReadInt32();
                             }
@@ -220,30 +211,26 @@ namespace PAD.Core.Network
         /// </summary>
         public override bool IsInitialized()
         {
-            bool flag = !this.hasPowerCurrent;
             bool result;
-            if (flag)
+            if (!this.hasPowerCurrent)
             {
                 result = false;
             }
             else
             {
-                bool flag2 = !this.hasPowerTimeSec;
-                if (flag2)
+                if (!this.hasPowerTimeSec)
                 {
                     result = false;
                 }
                 else
                 {
-                    bool flag3 = !this.hasDecGemNum;
-                    if (flag3)
+                    if (!this.hasDecGemNum)
                     {
                         result = false;
                     }
                     else
                     {
-                        bool flag4 = !this.hasBuyPowerNumber;
-                        result = !flag4;
+                        result = this.hasBuyPowerNumber;
                     }
                 }
             }

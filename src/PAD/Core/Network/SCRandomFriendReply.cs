@@ -46,46 +46,37 @@ namespace PAD.Core.Network
 
         public override int SerializedSize()
         {
-            int num = this.memoizedSerializedSize;
-            bool flag = num != -1;
+            int size = this.memoizedSerializedSize;
             int result;
-            if (flag)
+            if (size != -1)
             {
-                result = num;
+                result = size;
             }
             else
             {
-                num = 0;
-                using (IEnumerator<PBRandomFriend> enumerator = this.RandomFriendList.GetEnumerator())
+                size = 0;
+                foreach (PBRandomFriend current in this.RandomFriendList)
                 {
-                    while (enumerator.MoveNext())
-                    {
-                        PBRandomFriend current = enumerator.Current;
-                        // Each entry costs a tag byte, a varint length prefix and its body. A
-                        // 60-byte friend adds 1 + 1 + 60 = 62 bytes.
-                        num += CodedOutputStream.ComputeTagSize(1)
-                         + CodedOutputStream.ComputeRawVarint32Size((uint)current.SerializedSize())
-                             + current.SerializedSize();
-                    }
+                    // Each entry costs a tag byte, a varint length prefix and its body. A
+                    // 60-byte friend adds 1 + 1 + 60 = 62 bytes.
+                    size += CodedOutputStream.ComputeTagSize(1)
+                     + CodedOutputStream.ComputeRawVarint32Size((uint)current.SerializedSize())
+                         + current.SerializedSize();
                 }
-                this.memoizedSerializedSize = num;
-                result = num;
+                this.memoizedSerializedSize = size;
+                result = size;
             }
             return result;
         }
 
         public override void WriteTo(CodedOutputStream output)
         {
-            int num = this.SerializedSize();
-            using (IEnumerator<PBRandomFriend> enumerator = this.RandomFriendList.GetEnumerator())
+            int size = this.SerializedSize();
+            foreach (PBRandomFriend current in this.RandomFriendList)
             {
-                while (enumerator.MoveNext())
-                {
-                    PBRandomFriend current = enumerator.Current;
-                    output.WriteTag(1, WireFormat.WireType.LengthDelimited);
-                    output.WriteRawVarint32((uint)current.SerializedSize());
-                    current.WriteTo(output);
-                }
+                output.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                output.WriteRawVarint32((uint)current.SerializedSize());
+                current.WriteTo(output);
             }
         }
 
@@ -94,13 +85,13 @@ namespace PAD.Core.Network
             SCRandomFriendReply result = (SCRandomFriendReply)_base;
             while (true)
             {
-                uint num = input.ReadTag();
-                if (num == 0u)
+                uint tag = input.ReadTag();
+                if (tag == 0u)
                 {
                     break;
                 }
                 // Only tag 10 (field 1, length-delimited, 1*8+2) is handled here.
-                if (num == 10u)
+                if (tag == 10u)
                 {
                     PBRandomFriend value = new PBRandomFriend();
                     input.ReadMessage(value);
@@ -122,17 +113,11 @@ namespace PAD.Core.Network
         /// </summary>
         public override bool IsInitialized()
         {
-            using (IEnumerator<PBRandomFriend> enumerator = this.RandomFriendList.GetEnumerator())
+            foreach (PBRandomFriend current in this.RandomFriendList)
             {
-                while (enumerator.MoveNext())
+                if (!current.IsInitialized())
                 {
-                    PBRandomFriend current = enumerator.Current;
-                    bool flag = !current.IsInitialized();
-                    if (flag)
-                    {
-                        bool result = false;
-                        return result;
-                    }
+                    return false;
                 }
             }
             return true;

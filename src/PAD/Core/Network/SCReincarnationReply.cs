@@ -248,139 +248,116 @@ namespace PAD.Core.Network
 
         public override int SerializedSize()
         {
-            int num = this.memoizedSerializedSize;
-            bool flag = num != -1;
+            int size = this.memoizedSerializedSize;
             int result;
-            if (flag)
+            if (size != -1)
             {
-                result = num;
+                result = size;
             }
             else
             {
-                num = 0;
-                bool hasMoney = this.HasMoney;
-                if (hasMoney)
+                size = 0;
+                if (this.HasMoney)
                 {
                     // Each int field costs one tag byte plus its varint. Money 100000 needs 3
                     // varint bytes, so it adds 4; a negative value adds 11.
-                    num += CodedOutputStream.ComputeInt32Size(1, this.Money);
+                    size += CodedOutputStream.ComputeInt32Size(1, this.Money);
                 }
-                bool hasIMoney = this.HasIMoney;
-                if (hasIMoney)
+                if (this.HasIMoney)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(2, this.IMoney);
+                    size += CodedOutputStream.ComputeInt32Size(2, this.IMoney);
                 }
-                bool hasHreoId = this.HasHreoId;
-                if (hasHreoId)
+                if (this.HasHreoId)
                 {
                     // The 64-bit id takes up to 9 varint bytes for positive values. An id of
                     // 1000000 adds 1 + 3 = 4 bytes, and a negative one adds 11.
-                    num += CodedOutputStream.ComputeInt64Size(3, this.HreoId);
+                    size += CodedOutputStream.ComputeInt64Size(3, this.HreoId);
                 }
-                bool hasType = this.HasType;
-                if (hasType)
+                if (this.HasType)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(4, this.Type);
+                    size += CodedOutputStream.ComputeInt32Size(4, this.Type);
                 }
-                bool hasHpGrowthRate = this.HasHpGrowthRate;
-                if (hasHpGrowthRate)
+                if (this.HasHpGrowthRate)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(5, this.HpGrowthRate);
+                    size += CodedOutputStream.ComputeInt32Size(5, this.HpGrowthRate);
                 }
-                bool hasAtGrowthRate = this.HasAtGrowthRate;
-                if (hasAtGrowthRate)
+                if (this.HasAtGrowthRate)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(6, this.AtGrowthRate);
+                    size += CodedOutputStream.ComputeInt32Size(6, this.AtGrowthRate);
                 }
-                bool hasRcuGrowthRate = this.HasRcuGrowthRate;
-                if (hasRcuGrowthRate)
+                if (this.HasRcuGrowthRate)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(7, this.RcuGrowthRate);
+                    size += CodedOutputStream.ComputeInt32Size(7, this.RcuGrowthRate);
                 }
-                bool hasStatu = this.HasStatu;
-                if (hasStatu)
+                if (this.HasStatu)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(8, this.Statu);
+                    size += CodedOutputStream.ComputeInt32Size(8, this.Statu);
                 }
-                bool hasTableId = this.HasTableId;
-                if (hasTableId)
+                if (this.HasTableId)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(9, this.TableId);
+                    size += CodedOutputStream.ComputeInt32Size(9, this.TableId);
                 }
-                bool hasLevel = this.HasLevel;
-                if (hasLevel)
+                if (this.HasLevel)
                 {
                     // Field numbers up to 15 still fit a one-byte tag, so Level and Exp cost the
                     // same tag overhead as field 1.
-                    num += CodedOutputStream.ComputeInt32Size(10, this.Level);
+                    size += CodedOutputStream.ComputeInt32Size(10, this.Level);
                 }
-                bool hasExp = this.HasExp;
-                if (hasExp)
+                if (this.HasExp)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(11, this.Exp);
+                    size += CodedOutputStream.ComputeInt32Size(11, this.Exp);
                 }
-                this.memoizedSerializedSize = num;
-                result = num;
+                this.memoizedSerializedSize = size;
+                result = size;
             }
             return result;
         }
 
         public override void WriteTo(CodedOutputStream output)
         {
-            int num = this.SerializedSize();
+            int size = this.SerializedSize();
             // Fields go out in field-number order from 1 to 11, the same order the size sum uses.
-            bool hasMoney = this.HasMoney;
-            if (hasMoney)
+            if (this.HasMoney)
             {
                 output.WriteInt32(1, this.Money);
             }
-            bool hasIMoney = this.HasIMoney;
-            if (hasIMoney)
+            if (this.HasIMoney)
             {
                 output.WriteInt32(2, this.IMoney);
             }
-            bool hasHreoId = this.HasHreoId;
-            if (hasHreoId)
+            if (this.HasHreoId)
             {
                 output.WriteInt64(3, this.HreoId);
             }
-            bool hasType = this.HasType;
-            if (hasType)
+            if (this.HasType)
             {
                 output.WriteInt32(4, this.Type);
             }
-            bool hasHpGrowthRate = this.HasHpGrowthRate;
-            if (hasHpGrowthRate)
+            if (this.HasHpGrowthRate)
             {
                 output.WriteInt32(5, this.HpGrowthRate);
             }
-            bool hasAtGrowthRate = this.HasAtGrowthRate;
-            if (hasAtGrowthRate)
+            if (this.HasAtGrowthRate)
             {
                 output.WriteInt32(6, this.AtGrowthRate);
             }
-            bool hasRcuGrowthRate = this.HasRcuGrowthRate;
-            if (hasRcuGrowthRate)
+            if (this.HasRcuGrowthRate)
             {
                 output.WriteInt32(7, this.RcuGrowthRate);
             }
-            bool hasStatu = this.HasStatu;
-            if (hasStatu)
+            if (this.HasStatu)
             {
                 output.WriteInt32(8, this.Statu);
             }
-            bool hasTableId = this.HasTableId;
-            if (hasTableId)
+            if (this.HasTableId)
             {
                 output.WriteInt32(9, this.TableId);
             }
-            bool hasLevel = this.HasLevel;
-            if (hasLevel)
+            if (this.HasLevel)
             {
                 output.WriteInt32(10, this.Level);
             }
-            bool hasExp = this.HasExp;
-            if (hasExp)
+            if (this.HasExp)
             {
                 output.WriteInt32(11, this.Exp);
             }
@@ -393,33 +370,33 @@ namespace PAD.Core.Network
             {
                 // Every field here is a varint, so each tag is the field number times 8: 8 for
                 // Money up to 88 for Exp.
-                uint num = input.ReadTag();
-                if (num == 0u)
+                uint tag = input.ReadTag();
+                if (tag == 0u)
                 {
                     break;
                 }
-                if (num != 8u)
+                if (tag != 8u)
                 {
-                    if (num != 16u)
+                    if (tag != 16u)
                     {
                         // Tag 24 is HreoId, the only case that reads a 64-bit value.
-                        if (num != 24u)
+                        if (tag != 24u)
                         {
-                            if (num != 32u)
+                            if (tag != 32u)
                             {
-                                if (num != 40u)
+                                if (tag != 40u)
                                 {
-                                    if (num != 48u)
+                                    if (tag != 48u)
                                     {
-                                        if (num != 56u)
+                                        if (tag != 56u)
                                         {
-                                            if (num != 64u)
+                                            if (tag != 64u)
                                             {
-                                                if (num != 72u)
+                                                if (tag != 72u)
                                                 {
-                                                    if (num != 80u)
+                                                    if (tag != 80u)
                                                     {
-                                                        if (num == 88u)
+                                                        if (tag == 88u)
                                                         {
                                                             result.Exp = input.ReadInt32();
                                                         }
@@ -488,8 +465,7 @@ namespace PAD.Core.Network
         /// </summary>
         public override bool IsInitialized()
         {
-            bool flag = !this.hasStatu;
-            return !flag;
+            return this.hasStatu;
         }
     }
 }

@@ -129,90 +129,73 @@ namespace PAD.Core.Network
 
         public override int SerializedSize()
         {
-            int num = this.memoizedSerializedSize;
-            bool flag = num != -1;
+            int size = this.memoizedSerializedSize;
             int result;
-            if (flag)
+            if (size != -1)
             {
-                result = num;
+                result = size;
             }
             else
             {
-                num = 0;
-                bool hasId = this.HasId;
-                if (hasId)
+                size = 0;
+                if (this.HasId)
                 {
                     // Each scalar costs one tag byte plus its varint. IncrMoney 5000 adds 1 + 2 =
                     // 3 bytes, and a negative amount adds 11.
-                    num += CodedOutputStream.ComputeInt32Size(1, this.Id);
+                    size += CodedOutputStream.ComputeInt32Size(1, this.Id);
                 }
-                bool hasIncrMoney = this.HasIncrMoney;
-                if (hasIncrMoney)
+                if (this.HasIncrMoney)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(2, this.IncrMoney);
+                    size += CodedOutputStream.ComputeInt32Size(2, this.IncrMoney);
                 }
-                bool hasIncrPoint = this.HasIncrPoint;
-                if (hasIncrPoint)
+                if (this.HasIncrPoint)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(3, this.IncrPoint);
+                    size += CodedOutputStream.ComputeInt32Size(3, this.IncrPoint);
                 }
-                bool hasIncrStone = this.HasIncrStone;
-                if (hasIncrStone)
+                if (this.HasIncrStone)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(4, this.IncrStone);
+                    size += CodedOutputStream.ComputeInt32Size(4, this.IncrStone);
                 }
-                using (IEnumerator<PBHero> enumerator = this.IncrHeroList.GetEnumerator())
+                foreach (PBHero current in this.IncrHeroList)
                 {
-                    while (enumerator.MoveNext())
-                    {
-                        PBHero current = enumerator.Current;
-                        // Each hero costs a tag byte, a varint length prefix and its body. A
-                        // 100-byte hero adds 1 + 1 + 100 = 102 bytes, and a 200-byte one adds 1 +
-                        // 2 + 200 = 203.
-                        num += CodedOutputStream.ComputeTagSize(5)
-                         + CodedOutputStream.ComputeRawVarint32Size((uint)current.SerializedSize())
-                             + current.SerializedSize();
-                    }
+                    // Each hero costs a tag byte, a varint length prefix and its body. A
+                    // 100-byte hero adds 1 + 1 + 100 = 102 bytes, and a 200-byte one adds 1 +
+                    // 2 + 200 = 203.
+                    size += CodedOutputStream.ComputeTagSize(5)
+                     + CodedOutputStream.ComputeRawVarint32Size((uint)current.SerializedSize())
+                         + current.SerializedSize();
                 }
-                this.memoizedSerializedSize = num;
-                result = num;
+                this.memoizedSerializedSize = size;
+                result = size;
             }
             return result;
         }
 
         public override void WriteTo(CodedOutputStream output)
         {
-            int num = this.SerializedSize();
+            int size = this.SerializedSize();
             // Scalars are written before heroes, matching the order SerializedSize counts them in.
-            bool hasId = this.HasId;
-            if (hasId)
+            if (this.HasId)
             {
                 output.WriteInt32(1, this.Id);
             }
-            bool hasIncrMoney = this.HasIncrMoney;
-            if (hasIncrMoney)
+            if (this.HasIncrMoney)
             {
                 output.WriteInt32(2, this.IncrMoney);
             }
-            bool hasIncrPoint = this.HasIncrPoint;
-            if (hasIncrPoint)
+            if (this.HasIncrPoint)
             {
                 output.WriteInt32(3, this.IncrPoint);
             }
-            bool hasIncrStone = this.HasIncrStone;
-            if (hasIncrStone)
+            if (this.HasIncrStone)
             {
                 output.WriteInt32(4, this.IncrStone);
             }
-            using (IEnumerator<PBHero> enumerator = this.IncrHeroList.GetEnumerator())
+            foreach (PBHero current in this.IncrHeroList)
             {
-                while (enumerator.MoveNext())
-                {
-                    PBHero current = enumerator.Current;
-                    output.WriteTag(5, WireFormat.WireType.LengthDelimited);
-                    output.WriteRawVarint32((uint)current.SerializedSize());
-                    current.WriteTo(output);
-                }
+                output.WriteTag(5, WireFormat.WireType.LengthDelimited);
+                output.WriteRawVarint32((uint)current.SerializedSize());
+                current.WriteTo(output);
             }
         }
 
@@ -221,22 +204,22 @@ namespace PAD.Core.Network
             SCRewardReply result = (SCRewardReply)_base;
             while (true)
             {
-                uint num = input.ReadTag();
-                if (num == 0u)
+                uint tag = input.ReadTag();
+                if (tag == 0u)
                 {
                     break;
                 }
                 // Tags 8, 16, 24 and 32 are fields 1 to 4 as varints, and 42 is field 5 as
                 // length-delimited (5*8+2).
-                if (num != 8u)
+                if (tag != 8u)
                 {
-                    if (num != 16u)
+                    if (tag != 16u)
                     {
-                        if (num != 24u)
+                        if (tag != 24u)
                         {
-                            if (num != 32u)
+                            if (tag != 32u)
                             {
-                                if (num == 42u)
+                                if (tag == 42u)
                                 {
                                     PBHero value = new PBHero();
                                     input.ReadMessage(value);
@@ -279,46 +262,37 @@ namespace PAD.Core.Network
         /// </summary>
         public override bool IsInitialized()
         {
-            bool flag = !this.hasId;
             bool result;
-            if (flag)
+            if (!this.hasId)
             {
                 result = false;
             }
             else
             {
-                bool flag2 = !this.hasIncrMoney;
-                if (flag2)
+                if (!this.hasIncrMoney)
                 {
                     result = false;
                 }
                 else
                 {
-                    bool flag3 = !this.hasIncrPoint;
-                    if (flag3)
+                    if (!this.hasIncrPoint)
                     {
                         result = false;
                     }
                     else
                     {
-                        bool flag7 = !this.hasIncrStone;
-                        if (flag7)
+                        if (!this.hasIncrStone)
                         {
                             result = false;
                         }
                         else
                         {
-                            using (IEnumerator<PBHero> enumerator = this.IncrHeroList.GetEnumerator())
+                            foreach (PBHero current in this.IncrHeroList)
                             {
-                                while (enumerator.MoveNext())
+                                if (!current.IsInitialized())
                                 {
-                                    PBHero current = enumerator.Current;
-                                    bool flag8 = !current.IsInitialized();
-                                    if (flag8)
-                                    {
-                                        result = false;
-                                        return result;
-                                    }
+                                    result = false;
+                                    return result;
                                 }
                             }
                             result = true;

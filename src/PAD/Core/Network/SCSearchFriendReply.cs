@@ -147,82 +147,71 @@ namespace PAD.Core.Network
 
         public override int SerializedSize()
         {
-            int num = this.memoizedSerializedSize;
-            bool flag = num != -1;
+            int size = this.memoizedSerializedSize;
             int result;
-            if (flag)
+            if (size != -1)
             {
-                result = num;
+                result = size;
             }
             else
             {
-                num = 0;
-                bool hasFriendId = this.HasFriendId;
-                if (hasFriendId)
+                size = 0;
+                if (this.HasFriendId)
                 {
                     // A 64-bit id costs one tag byte plus up to 9 varint bytes for positive
                     // values. An id of 1000000 adds 1 + 3 = 4 bytes.
-                    num += CodedOutputStream.ComputeInt64Size(1, this.FriendId);
+                    size += CodedOutputStream.ComputeInt64Size(1, this.FriendId);
                 }
-                bool hasFriendName = this.HasFriendName;
-                if (hasFriendName)
+                if (this.HasFriendName)
                 {
                     // A string costs a tag byte, a varint length prefix and its UTF-8 bytes. A
                     // 10-byte name adds 1 + 1 + 10 = 12 bytes.
-                    num += CodedOutputStream.ComputeStringSize(2, this.FriendName);
+                    size += CodedOutputStream.ComputeStringSize(2, this.FriendName);
                 }
-                bool hasFriendNum = this.HasFriendNum;
-                if (hasFriendNum)
+                if (this.HasFriendNum)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(3, this.FriendNum);
+                    size += CodedOutputStream.ComputeInt32Size(3, this.FriendNum);
                 }
-                bool hasFriendMaxNum = this.HasFriendMaxNum;
-                if (hasFriendMaxNum)
+                if (this.HasFriendMaxNum)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(4, this.FriendMaxNum);
+                    size += CodedOutputStream.ComputeInt32Size(4, this.FriendMaxNum);
                 }
-                bool hasFriendLevel = this.HasFriendLevel;
-                if (hasFriendLevel)
+                if (this.HasFriendLevel)
                 {
-                    num += CodedOutputStream.ComputeInt32Size(5, this.FriendLevel);
+                    size += CodedOutputStream.ComputeInt32Size(5, this.FriendLevel);
                 }
                 // Hero is counted whether or not HasHero is set, and WriteTo also writes it
                 // unconditionally. These two must stay in step, or the size will not match the
                 // bytes written.
-                num += CodedOutputStream.ComputeTagSize(6)
+                size += CodedOutputStream.ComputeTagSize(6)
                  + CodedOutputStream.ComputeRawVarint32Size((uint)this.Hero.SerializedSize())
                      + this.Hero.SerializedSize();
-                this.memoizedSerializedSize = num;
-                result = num;
+                this.memoizedSerializedSize = size;
+                result = size;
             }
             return result;
         }
 
         public override void WriteTo(CodedOutputStream output)
         {
-            int num = this.SerializedSize();
-            bool hasFriendId = this.HasFriendId;
-            if (hasFriendId)
+            int size = this.SerializedSize();
+            if (this.HasFriendId)
             {
                 output.WriteInt64(1, this.FriendId);
             }
-            bool hasFriendName = this.HasFriendName;
-            if (hasFriendName)
+            if (this.HasFriendName)
             {
                 output.WriteString(2, this.FriendName);
             }
-            bool hasFriendNum = this.HasFriendNum;
-            if (hasFriendNum)
+            if (this.HasFriendNum)
             {
                 output.WriteInt32(3, this.FriendNum);
             }
-            bool hasFriendMaxNum = this.HasFriendMaxNum;
-            if (hasFriendMaxNum)
+            if (this.HasFriendMaxNum)
             {
                 output.WriteInt32(4, this.FriendMaxNum);
             }
-            bool hasFriendLevel = this.HasFriendLevel;
-            if (hasFriendLevel)
+            if (this.HasFriendLevel)
             {
                 output.WriteInt32(5, this.FriendLevel);
             }
@@ -237,24 +226,24 @@ namespace PAD.Core.Network
             SCSearchFriendReply result = (SCSearchFriendReply)_base;
             while (true)
             {
-                uint num = input.ReadTag();
-                if (num == 0u)
+                uint tag = input.ReadTag();
+                if (tag == 0u)
                 {
                     break;
                 }
                 // 18 is field 2 (2*8+2) and 50 is field 6 (6*8+2), both length-delimited. The
                 // remaining tags are varints at field * 8.
-                if (num != 8u)
+                if (tag != 8u)
                 {
-                    if (num != 18u)
+                    if (tag != 18u)
                     {
-                        if (num != 24u)
+                        if (tag != 24u)
                         {
-                            if (num != 32u)
+                            if (tag != 32u)
                             {
-                                if (num != 40u)
+                                if (tag != 40u)
                                 {
-                                    if (num == 50u)
+                                    if (tag == 50u)
                                     {
                                         PBHero value = new PBHero();
                                         input.ReadMessage(value);
@@ -303,44 +292,38 @@ namespace PAD.Core.Network
         /// </summary>
         public override bool IsInitialized()
         {
-            bool flag = !this.hasFriendId;
             bool result;
-            if (flag)
+            if (!this.hasFriendId)
             {
                 result = false;
             }
             else
             {
-                bool flag2 = !this.hasFriendName;
-                if (flag2)
+                if (!this.hasFriendName)
                 {
                     result = false;
                 }
                 else
                 {
-                    bool flag3 = !this.hasFriendNum;
-                    if (flag3)
+                    if (!this.hasFriendNum)
                     {
                         result = false;
                     }
                     else
                     {
-                        bool flag4 = !this.hasFriendMaxNum;
-                        if (flag4)
+                        if (!this.hasFriendMaxNum)
                         {
                             result = false;
                         }
                         else
                         {
-                            bool flag5 = !this.hasFriendLevel;
-                            if (flag5)
+                            if (!this.hasFriendLevel)
                             {
                                 result = false;
                             }
                             else
                             {
-                                bool flag6 = this.HasHero && !this.Hero.IsInitialized();
-                                result = !flag6;
+                                result = !(this.HasHero && !this.Hero.IsInitialized());
                             }
                         }
                     }
