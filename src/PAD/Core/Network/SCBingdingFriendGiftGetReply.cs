@@ -1,7 +1,6 @@
 using PAD.Core.Network;
 using System;
 using System.Collections.Generic;
-using System.Collections.Generic;
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.DescriptorProtos;
 using Google.ProtocolBuffers.Collections;
