@@ -36,8 +36,6 @@ public class BattleProcedureCreateMonster : BattleProcedureBase
         m_AnimationPanel.Clear();
         int monsterCount = m_Manager.GetBattleCore().GetCalculator().GetMonsterCount();
 
-        float totalMonsterSpace = GameDefine.ENEMY_SPACE * (monsterCount - 1);
-
         UnityEngine.GameObject monsterTemplateBig = m_Manager.GetBattleCore().GetUI().m_PanelMonsterTemplate_Big;
         UnityEngine.GameObject monsterTemplateSmall = m_Manager.GetBattleCore().GetUI().m_PanelMonsterTemplate_Small;
 
@@ -180,18 +178,15 @@ public class BattleProcedureCreateMonster : BattleProcedureBase
             button.target = m_Manager.GetBattleCore().GetUI().gameObject;
             button.functionName = "LockTarget";
 			
-			UnityEngine.GameObject progress = obj.transform.FindChild("Panel_Monster/Progress_Hp").gameObject;
             UnityEngine.GameObject roundLabel = obj.transform.FindChild("Panel_Monster/AttackRound/Label_AttackRound").gameObject;
             roundLabel.GetComponent<UILabel>().alpha = 0;
 			
-			UnityEngine.GameObject Buff_Po = obj.transform.FindChild("Panel_Monster/Sp_BuffPoison").gameObject;
 			obj.transform.FindChild("Panel_Monster/Sp_BuffPoison").GetComponent<UISprite>().alpha = 0;
 
             UnityEngine.GameObject Buff_miaozhun = obj.transform.FindChild("Panel_Monster/Panel_Miaozhun").gameObject;
             Buff_miaozhun.transform.localPosition = new UnityEngine.Vector3(0, 0,-10);
             obj.transform.FindChild("Panel_Monster/Panel_Miaozhun").GetComponent<UIPanel>().alpha = 0;
 			
-            UnityEngine.GameObject Buff_def = obj.transform.FindChild("Panel_Monster/Sp_BuffDef").gameObject;
             UnityEngine.GameObject Label_Def = obj.transform.FindChild("Panel_Monster/Label_Def").gameObject;
             // Puts the defence label 0.07 world units below the turn counter, at the same x and z.
             Label_Def.transform.position = new UnityEngine.Vector3(roundLabel.transform.position.x, roundLabel.transform.position.y - 0.07f, roundLabel.transform.position.z);
@@ -238,7 +233,6 @@ public class BattleProcedureCreateMonster : BattleProcedureBase
             m_AnimationPanel.Add(panel);
         }
 
-        UnityEngine.Vector3 refPos = m_Manager.GetBattleCore().GetUI().m_MonsterLayoutReferencePoint.transform.localPosition - new UnityEngine.Vector3(totalMonsterSpace * 0.5f, 0, 0); ;
         if (monsterCount == 1)
         {
             monsterList[0].transform.localPosition = monster0_loclPos;

@@ -19,7 +19,6 @@ public class BattleUI : MonoBehaviour
     public GameObject m_PanelMonsterTemplate_Small;
     public GameObject m_PanelMonster;
     public List<GameObject> m_PanelMonsterList = new List<GameObject>();
-    public GameObject m_MonsterLayoutReferencePoint;
     /// <summary>
     /// Turn counts up to this play their flicker clip.
     /// </summary>

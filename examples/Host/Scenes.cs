@@ -135,7 +135,6 @@ public static class Scenes
         ui.m_PanelMonsterTemplate_Big = BuildCard("Panel_Monster_Big");
         ui.m_PanelMonsterTemplate_Small = BuildCard("Panel_Monster_Small");
         ui.m_PanelMonster = Child(root, "Panel_Monster");
-        ui.m_MonsterLayoutReferencePoint = Child(root, "MonsterLayoutReferencePoint");
         ui.m_LabelWave = Child(root, "Label_Wave");
         ui.m_LabelWave.AddComponent<UILabel>().text = "Wave 1";
         ui.m_LabelWave2 = Child(root, "Label_Wave2");
